@@ -1,0 +1,157 @@
+namespace velleTo
+{
+    using ITCAT.CATCommon;
+    using System;
+    using System.Data;
+
+    public class LoopList
+    {
+        private DataTable _Tbl;
+
+        public LoopList()
+        {
+        }
+
+        public DataTable open()
+        {
+            string sql = "SELECT *  FROM loop ORDER BY LoopID ";
+            this._Tbl = DbMgr.exeQuery(sql);
+            return this._Tbl;
+        }
+
+        public DataTable open(Connection pConn)
+        {
+            string sql = "SELECT *  FROM loop ORDER BY LoopID ";
+            this._Tbl = pConn.exeQuery(sql);
+            return this._Tbl;
+        }
+      
+        public DataTable open(string pSortBy)
+        {
+            string sql = "SELECT *  FROM loop ORDER BY " + pSortBy;
+            this._Tbl = DbMgr.exeQuery(sql);
+            return this._Tbl;
+        }
+
+        public DataTable open(string pSortBy, Connection pConn)
+        {
+            string sql = "SELECT *  FROM loop ORDER BY " + pSortBy;
+            this._Tbl = pConn.exeQuery(sql);
+            return this._Tbl;
+        }
+
+        public DataTable open(string pSearchBy, string pCriteria)
+        {
+            string SQLCondition = "";
+            if (pCriteria.Length > 0)
+            {
+                SQLCondition = " WHERE " + pSearchBy + DbMgr.formatDbPatialSearchString(pCriteria);
+            }
+            string sql = "SELECT *  FROM loop" + SQLCondition;
+            this._Tbl = DbMgr.exeQuery(sql);
+            return this._Tbl;
+        }
+
+        public DataTable open(string pSearchBy, string pCriteria, Connection pConn)
+        {
+            string SQLCondition = "";
+            if (pCriteria.Length > 0)
+            {
+                SQLCondition = " WHERE " + pSearchBy + DbMgr.formatDbPatialSearchString(pCriteria);
+            }
+            string sql = "SELECT *  FROM loop" + SQLCondition;
+            this._Tbl = pConn.exeQuery(sql);
+            return this._Tbl;
+        }
+
+        public DataTable open(string pSearchBy, string pCriteria, string pSortBy)
+        {
+            string SQLCondition = "";
+            if (pCriteria.Length > 0)
+            {
+                SQLCondition = " WHERE " + pSearchBy + DbMgr.formatDbPatialSearchString(pCriteria);
+            }
+            string sql = "SELECT *  FROM loop" + SQLCondition + " ORDER BY " + pSortBy;
+            this._Tbl = DbMgr.exeQuery(sql);
+            return this._Tbl;
+        }
+
+        public DataTable open(string pSearchBy, string pCriteria, string pSortBy, Connection pConn)
+        {
+            string SQLCondition = "";
+            if (pCriteria.Length > 0)
+            {
+                SQLCondition = " WHERE " + pSearchBy + DbMgr.formatDbPatialSearchString(pCriteria);
+            }
+            string sql = "SELECT *  FROM loop" + SQLCondition + " ORDER BY " + pSortBy;
+            this._Tbl = pConn.exeQuery(sql);
+            return this._Tbl;
+        }
+
+        public static DataTable openForCbo(string pTextFiled, string pValueFiled, string pAllText)
+        {
+            string sql = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM loop ORDER BY " + pTextFiled;
+            DataTable Tbl = DbMgr.exeQuery(sql);
+            DataRow NewRow = Tbl.NewRow();
+            NewRow[pValueFiled] = 0;
+            NewRow[pTextFiled] = pAllText + "...";
+            Tbl.Rows.InsertAt(NewRow, 0);
+            return Tbl;
+        }
+
+        public static DataTable openForCbo(string pTextFiled, string pValueFiled)
+        {
+            string sql = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM loop ORDER BY " + pTextFiled;
+            return DbMgr.exeQuery(sql);
+        }
+
+        public DataTable Table
+        {
+            get
+            {
+                if (this._Tbl == null)
+                {
+                    this.open();
+                }
+                return this._Tbl;
+            }
+        }
+
+        public int Count
+        {
+            get
+            {
+                if (this._Tbl == null)
+                {
+                    this.open();
+                }
+                return this._Tbl.Rows.Count;
+            }
+        }
+
+        public Loop this[int index]
+        {
+            get
+            {
+                if (this._Tbl == null)
+                {
+                    this.open();
+                }
+                if (index < this._Tbl.Rows.Count)
+                {
+                    Loop tmpObj = new Loop();
+                    tmpObj.BindData(this._Tbl.Rows[index]);
+                    return tmpObj;
+                }
+                return null;
+            }
+        }
+
+        public DataTable openByMeterEnable()
+        {
+            string sql = "SELECT  DISTINCT loop.LoopID AS TempLoopID, loop.*  FROM         meter INNER JOIN  loop ON meter.LoopID = loop.LoopID  WHERE     (meter.IsActive = 'Y') ORDER BY loop.LoopID ";
+            this._Tbl = DbMgr.exeQuery(sql);
+            return this._Tbl;
+        }
+    }
+}

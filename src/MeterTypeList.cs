@@ -1,0 +1,210 @@
+using System;
+using System.Data;
+using ZALLERA.CATCommon;
+
+namespace velleTo
+{
+    /// <summary>
+    /// Summary description for MeterTypeList.
+    /// </summary>
+    public class MeterTypeList
+    {
+        private DataTable _Tbl;
+
+        public MeterTypeList()
+        {
+        }
+
+        #region Public Accessor
+        /// <summary>
+        /// Return DataTable
+        /// </summary>
+        public DataTable Table
+        {
+            get
+            {
+                if (_Tbl == null)
+                {
+                    this.open();
+                }
+                return _Tbl;
+            }
+        }
+
+        /// <summary>
+        /// Get count of row in DataTable
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                if (_Tbl == null)
+                {
+                    this.open();
+                }
+                return _Tbl.Rows.Count;
+            }
+        }
+        #endregion
+
+        #region Public Method
+        public DataTable open()
+        {
+            string sSql;
+
+            sSql = "SELECT *  FROM meter_type " +
+                "ORDER BY MeterTypeID ";
+            _Tbl = DbMgr.exeQuery(sSql);
+            return _Tbl;
+        }
+
+        public DataTable open(Connection pConn)
+        {
+            string sSql;
+
+            sSql = "SELECT *  FROM meter_type " +
+                "ORDER BY MeterTypeID ";
+            _Tbl = pConn.exeQuery(sSql);
+            return _Tbl;
+        }
+
+        public DataTable open(string pSortBy)
+        {
+            string sSql;
+
+            sSql = "SELECT *  FROM meter_type " +
+                "ORDER BY " + pSortBy;
+            _Tbl = DbMgr.exeQuery(sSql);
+            return _Tbl;
+        }
+
+        public DataTable open(string pSortBy, Connection pConn)
+        {
+            string sSql;
+
+            sSql = "SELECT *  FROM meter_type " +
+                "ORDER BY " + pSortBy;
+            _Tbl = pConn.exeQuery(sSql);
+            return _Tbl;
+        }
+
+        public DataTable open(string pSearchBy, string pCriteria)
+        {
+            string sSql;
+            string sWhere = "";
+
+            if (pCriteria.Length > 0)
+            {
+                sWhere = " WHERE " + pSearchBy + DbMgr.formatDbPatialSearchString(pCriteria);
+            }
+            sSql = "SELECT *  FROM meter_type" + sWhere;
+            _Tbl = DbMgr.exeQuery(sSql);
+            return _Tbl;
+        }
+
+        public DataTable open(string pSearchBy, string pCriteria, Connection pConn)
+        {
+            string sSql;
+            string sWhere = "";
+
+            if (pCriteria.Length > 0)
+            {
+                sWhere = " WHERE " + pSearchBy + DbMgr.formatDbPatialSearchString(pCriteria);
+            }
+            sSql = "SELECT *  FROM meter_type" + sWhere;
+            _Tbl = pConn.exeQuery(sSql);
+            return _Tbl;
+        }
+
+        public DataTable open(string pSearchBy, string pCriteria, string pSortBy)
+        {
+            string sSql;
+            string sWhere = "";
+
+            if (pCriteria.Length > 0)
+            {
+                sWhere = " WHERE " + pSearchBy + DbMgr.formatDbPatialSearchString(pCriteria);
+            }
+            sSql = "SELECT *  FROM meter_type" + sWhere +
+                " ORDER BY " + pSortBy;
+            _Tbl = DbMgr.exeQuery(sSql);
+            return _Tbl;
+        }
+
+        public DataTable open(string pSearchBy, string pCriteria, string pSortBy, Connection pConn)
+        {
+            string sSql;
+            string sWhere = "";
+
+            if (pCriteria.Length > 0)
+            {
+                sWhere = " WHERE " + pSearchBy + DbMgr.formatDbPatialSearchString(pCriteria);
+            }
+            sSql = "SELECT *  FROM meter_type" + sWhere +
+                " ORDER BY " + pSortBy;
+            _Tbl = pConn.exeQuery(sSql);
+            return _Tbl;
+        }
+
+        /// <summary>
+        /// Used for select table for comboBox. First Row => TextField = All..., ValueField = 0
+        /// </summary>
+        /// <param name="pTextFiled"></param>
+        /// <param name="pValueFiled"></param>
+        /// <param name="pAllText"></param>
+        /// <returns></returns>
+        public static DataTable openForCbo(string pTextFiled, string pValueFiled, string pAllText)
+        {
+            string sSql = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM meter_type " +
+                "ORDER BY " + pTextFiled;
+            DataTable oTbl = DbMgr.exeQuery(sSql);
+            DataRow drow = oTbl.NewRow();
+            drow[pValueFiled] = 0;
+            drow[pTextFiled] = pAllText + "...";
+            oTbl.Rows.InsertAt(drow, 0);
+            return oTbl;
+        }
+
+        /// <summary>
+        /// Used for select table for comboBox.
+        /// </summary>
+        /// <param name="pTextFiled"></param>
+        /// <param name="pValueFiled"></param>
+        /// <returns></returns>
+        public static DataTable openForCbo(string pTextFiled, string pValueFiled)
+        {
+            string sSql = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM meter_type " +
+                "ORDER BY " + pTextFiled;
+            DataTable oTbl = DbMgr.exeQuery(sSql);
+
+            return oTbl;
+        }
+
+        #endregion
+
+        #region Class Indexer
+
+        public MeterType this[int index]
+        {
+            get
+            {
+                if (_Tbl == null)
+                {
+                    this.open();
+                }
+                if (index < _Tbl.Rows.Count)
+                {
+                    MeterType oRec = new MeterType();
+                    oRec.BindData(_Tbl.Rows[index]);
+                    return oRec;
+                }
+                else
+                {
+                    return null;
+                }
+            }
+        }
+
+        #endregion
+    }
+}
