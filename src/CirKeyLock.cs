@@ -1,6 +1,6 @@
 using System;
 using System.Management;
-using ZALLERA.CATCommon;
+using ITCAT.CATCommon;
 namespace velleTo
 {
     /// <summary>

@@ -1495,7 +1495,7 @@ namespace velleTo
         {
             // Simulation counterpart of SaveData. It fills the current record with random and
             // fixed values, upserts the live row after the first pass, and every record interval
-            // appends the maximum record (not the current one) to the monthly table.
+            // appends the current record to the monthly table.
             TimeSpan compare = new TimeSpan(0, 3, 0);
             StringBuilder sb, sbCol, sbColDup, sbVal, sbValDup;
             MeterType mt;
@@ -1592,7 +1592,7 @@ namespace velleTo
                         if (col.ColumnName != "MeterID" && col.ColumnName != "RecordTick" && col.ColumnName != "ReadTime" && col.ColumnName != "ReadMinute" && col.ColumnName != "ReadQuater" && col.ColumnName != "ReadHour" && col.ColumnName != "Read6Hour" && col.ColumnName != "ReadDay" && col.ColumnName != "ReadWeek" && col.ColumnName != "ReadMonth" && col.ColumnName != "ReadYear")
                         {
                             sbCol.Append(", " + col.ColumnName);
-                            sbVal.Append(", " + CATConvert.ToDecimal(_MaxRecords[MeterID].Data.Rows[0][col.ColumnName]));
+                            sbVal.Append(", " + CATConvert.ToDecimal(_CurRecords[MeterID].Data.Rows[0][col.ColumnName]));
                             sbNow.Append(", " + col.ColumnName + "=" + CATConvert.ToDecimal(_CurRecords[MeterID].Data.Rows[0][col.ColumnName]));
                         }
                     }

@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using ZedGraph;
 using System.Drawing;
-using ZALLERA.CATCommon;
+using ITCAT.CATCommon;
 using System.Globalization;
 using System.IO;
 using System.Data.SqlClient;

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using ZALLERA.CATCommon;
+using ITCAT.CATCommon;
 namespace velleTo
 {
 	/// <summary>

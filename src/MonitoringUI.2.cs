@@ -5,7 +5,7 @@ namespace velleTo
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Data;
-	using ZALLERA.CATCommon;
+	using ITCAT.CATCommon;
 	using ZALLERA.CATControl;
     using System.Data.SqlClient;
     using System.Threading;

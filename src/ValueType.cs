@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using ZALLERA.CATCommon;
+using ITCAT.CATCommon;
 namespace velleTo
 {
     /// <summary>
@@ -433,24 +433,24 @@ namespace velleTo
                 {
                     if (pData[_ArrayIndex] >= 0x8000)
                     {
-                        if (_MeterTypeID == (int)EmMeterType.PM710 ||
-                            _MeterTypeID == (int)EmMeterType.PM730 ||
-                            _MeterTypeID == (int)EmMeterType.PM850
+                        if (_MeterTypeID == (int)enumMeterType.PM710 ||
+                            _MeterTypeID == (int)enumMeterType.PM730 ||
+                            _MeterTypeID == (int)enumMeterType.PM850
                         )
                         {
-                            return Convert.ToDecimal(pData[_ArrayIndex] - 65535) / _AdjValue;
+                            return Convert.ToDecimal(pData[_ArrayIndex] - 65536) / _AdjValue;
                         }
                         else
                         {
                             return Convert.ToDecimal(((pData[_ArrayIndex] - 32768) * 65536 +
-                                 pData[_ArrayIndex + 1])- int.MaxValue) / _AdjValue;
+                                 pData[_ArrayIndex + 1])- int.MaxValue - 1) / _AdjValue;
                         }
                     }
                     else
                     {
-                        if (_MeterTypeID == (int)EmMeterType.PM710 ||
-                            _MeterTypeID == (int)EmMeterType.PM730 ||
-                            _MeterTypeID == (int)EmMeterType.PM850
+                        if (_MeterTypeID == (int)enumMeterType.PM710 ||
+                            _MeterTypeID == (int)enumMeterType.PM730 ||
+                            _MeterTypeID == (int)enumMeterType.PM850
                         )
                         {
                             return Convert.ToDecimal(pData[_ArrayIndex]) / _AdjValue;
@@ -463,29 +463,29 @@ namespace velleTo
                 }
                 else
                 {
-                    if (_MeterTypeID == (int)EmMeterType.PM710 ||
-                        _MeterTypeID == (int)EmMeterType.PM730 ||
-                        _MeterTypeID == (int)EmMeterType.PM800 ||
-                        _MeterTypeID == (int)EmMeterType.PM850 
+                    if (_MeterTypeID == (int)enumMeterType.PM710 ||
+                        _MeterTypeID == (int)enumMeterType.PM730 ||
+                        _MeterTypeID == (int)enumMeterType.PM800 ||
+                        _MeterTypeID == (int)enumMeterType.PM850 
                     )
                     {
                         return Convert.ToDecimal(pData[_ArrayIndex + 1] * 65536 + pData[_ArrayIndex] )/ _AdjValue;
                     }
-                    else if (_MeterTypeID == (int)EmMeterType.FPI && _ValueTypeMapping!="KWh_Plus" && _ValueTypeMapping!="KVarh_Plus")
+                    else if (_MeterTypeID == (int)enumMeterType.FPI && _ValueTypeMapping!="KWh_Plus" && _ValueTypeMapping!="KVarh_Plus")
                     {
                         string IEEE754 = pData[_ArrayIndex + 1].ToString("X").PadLeft(4, '0') + pData[_ArrayIndex].ToString("X").PadLeft(4, '0');
                         return (decimal)ConvertHexToSingle(IEEE754)/_AdjValue;
                     }
-                    else if (_MeterTypeID == (int)EmMeterType.EM132 || _MeterTypeID == (int)EmMeterType.EM_INS)
+                    else if (_MeterTypeID == (int)enumMeterType.EM132 || _MeterTypeID == (int)enumMeterType.EM_INS)
                     {
                         string IEEE754 = pData[_ArrayIndex].ToString("X").PadLeft(4, '0') + pData[_ArrayIndex + 1].ToString("X").PadLeft(4, '0');
                         return (decimal)ConvertHexToSingle(IEEE754) / _AdjValue;
                     }
-                    else if (_MeterTypeID == (int)EmMeterType.FPI && (_ValueTypeMapping == "KWh_Plus" || _ValueTypeMapping == "KVarh_Plus"))
+                    else if (_MeterTypeID == (int)enumMeterType.FPI && (_ValueTypeMapping == "KWh_Plus" || _ValueTypeMapping == "KVarh_Plus"))
                     {
                          return Convert.ToDecimal(pData[_ArrayIndex + 1] * 65536 + pData[_ArrayIndex])/ _AdjValue;
                     }
-                    else if (_MeterTypeID == (int)EmMeterType.M588 && _ValueTypeMapping == "KWh_Plus")
+                    else if (_MeterTypeID == (int)enumMeterType.M588 && _ValueTypeMapping == "KWh_Plus")
                     {
                         /*H,L ------Q9,Q8,H,L*/
                         string hexString1 = pData[_ArrayIndex].ToString("X").PadLeft(4, '0');
@@ -505,7 +505,7 @@ namespace velleTo
                           return decData2;
                         
                     }
-                    else if (_MeterTypeID == (int)EmMeterType.M588 && _ValueTypeMapping == "KVarh_Plus")
+                    else if (_MeterTypeID == (int)enumMeterType.M588 && _ValueTypeMapping == "KVarh_Plus")
                     {
                         /*H,L ----Q9,Q8,H,L*/
                         string hexString1 = pData[_ArrayIndex].ToString("X").PadLeft(4, '0');

@@ -33,6 +33,11 @@ namespace velleTo
 		/// <summary>
 		/// 5
 		/// </summary>
-		AvgOneDay
+		AvgOneDay,
+
+		/// <summary>
+		/// 6
+		/// </summary>
+		Historical
 	}
 }

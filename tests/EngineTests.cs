@@ -1,0 +1,91 @@
+using System;
+using System.Data;
+using System.Threading;
+using ITCAT.CATCommon;
+using Xunit;
+
+namespace velleTo.Tests
+{
+    public class EngineTests
+    {
+        [Fact]
+        public void Simulation_fills_current_records_and_records_history()
+        {
+            Db.Reset();
+            int meterId = Db.AddMeter("Sim 1", 30, 1, 1);
+            RegistryMgr.SetRegistry("MCS_DRAVEVIO", "RecordTime", "0");
+            string table = Db.MonthTable(DateTime.Now);
+            GlobalCommon.IsSimulate = true;
+            GlobalCommon.StartReadData();
+            try
+            {
+                // The restart row, with no readings.
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM " + table + " WHERE MeterID = @p0 AND KW IS NULL", meterId));
+                Assert.True(Db.WaitFor(() => CATConvert.ToDecimal(GlobalCommon._CurRecords[meterId].Data.Rows[0]["KWh_Plus"]) >= 2, 10));
+                Assert.Equal(250m, CATConvert.ToDecimal(GlobalCommon._CurRecords[meterId].Data.Rows[0]["U1"]));
+
+                // The live row is written, then updated.
+                Assert.True(Db.WaitFor(() => Db.Scalar("SELECT KWh_Plus FROM records WHERE MeterID = @p0", meterId) != null, 15));
+                decimal first = CATConvert.ToDecimal(Db.Scalar("SELECT KWh_Plus FROM records WHERE MeterID = @p0", meterId));
+                Assert.True(Db.WaitFor(() => CATConvert.ToDecimal(Db.Scalar("SELECT KWh_Plus FROM records WHERE MeterID = @p0", meterId)) > first, 15));
+
+                // After a record interval, a history row of the current readings.
+                Assert.True(Db.WaitFor(() => Db.Scalar("SELECT U1 FROM " + table + " WHERE MeterID = @p0 AND KW IS NOT NULL", meterId) != null, 75));
+                DataRow row = DbMgr.exeQuery("SELECT * FROM " + table + " WHERE MeterID = @p0 AND KW IS NOT NULL", meterId).Rows[0];
+                Assert.Equal(250m, row["U1"]);
+                Assert.InRange((decimal)row["I1"], 80m, 100m);
+                Assert.Equal(CATConvert.ToDecimal(row["KWh_Plus"]), CATConvert.ToDecimal(Db.Scalar("SELECT KwhNow FROM meter WHERE MeterID = @p0", meterId)));
+            }
+            finally
+            {
+                GlobalCommon.StopReadData();
+                GlobalCommon.IsSimulate = false;
+            }
+            object kwh = GlobalCommon._CurRecords[meterId].Data.Rows[0]["KWh_Plus"];
+            Thread.Sleep(2500);
+            Assert.Equal(kwh, GlobalCommon._CurRecords[meterId].Data.Rows[0]["KWh_Plus"]);
+        }
+
+        [Fact]
+        public void History_is_read_back_across_months()
+        {
+            Db.Reset();
+            int meterId = Db.AddMeter("Hist 1", 30, 1, 1);
+            DateTime nov = new DateTime(2026, 11, 20, 10, 15, 0), dec = new DateTime(2026, 12, 5, 8, 30, 0);
+            foreach (DateTime d in new[] { nov, dec, dec.AddDays(10) })
+            {
+                if (!Records.IsTableExists(d))
+                    GlobalCommon.CreateRecordTable(Db.MonthTable(d), DbMgr.DBProvider);
+                DbMgr.exeNonQuery("INSERT INTO " + Db.MonthTable(d) + " (MeterID, RecordTick, ReadTime, ReadMinute, KW) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                    meterId, d.Ticks.ToString(), d, d.Minute, d.Day);
+            }
+
+            DataTable t = new RecordsList().openHisotryUnion(new DateTime(2026, 10, 25), new DateTime(2026, 12, 10), 1, meterId.ToString(), "", ", KW");
+
+            Assert.Equal(new[] { 20m, 5m }, new[] { (decimal)t.Rows[0]["KW"], (decimal)t.Rows[1]["KW"] });
+            Assert.Equal(2, t.Rows.Count);
+            Assert.Equal("Hist 1", t.Rows[0]["MeterName"]);
+            // The month without a table gets an empty one.
+            Assert.True(Records.IsTableExists(new DateTime(2026, 10, 1)));
+        }
+
+        [Theory]
+        [InlineData(30, 1, false, new[] { 2305 }, 10, 230.5)]
+        [InlineData(30, 1, true, new[] { 0xFFFE }, 1, -2)]
+        [InlineData(30, 1, true, new[] { 0x7FFF }, 1, 32767)]
+        [InlineData(30, 2, false, new[] { 1, 2 }, 1, 65538)]
+        [InlineData(30, 2, true, new[] { 0xFFFF, 0xFFFF }, 1, -1)]
+        [InlineData(30, 2, true, new[] { 0x8000, 0 }, 1, -2147483648)]
+        [InlineData(30, 2, true, new[] { 0, 5 }, 1, 5)]
+        [InlineData((int)enumMeterType.PM710, 2, true, new[] { 65535, 7 }, 1, -1)]
+        [InlineData((int)enumMeterType.PM710, 2, false, new[] { 2, 1 }, 1, 65538)]
+        [InlineData((int)enumMeterType.EM132, 2, false, new[] { 0x4148, 0 }, 1, 12.5)]
+        [InlineData((int)enumMeterType.FPI, 2, false, new[] { 0, 0x4148 }, 1, 12.5)]
+        [InlineData(30, 4, false, new[] { 0, 0, 1, 2 }, 1, 65538)]
+        public void Register_words_decode_by_size_sign_and_meter_type(int meterTypeId, int words, bool signed, int[] registers, int adj, double expected)
+        {
+            ValueType vt = new ValueType { MeterTypeID = meterTypeId, NumOfWord = words, IsSign = signed, AdjValue = adj, ValueTypeMapping = "KW" };
+            Assert.Equal((decimal)expected, vt.getValue(registers));
+        }
+    }
+}
