@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using ITCAT.CATCommon;
+
+namespace velleTo
+{
+    /// <summary>
+    /// The main window: an MDI container whose menu opens each window once, and a strip of tiles
+    /// with the kWh of every active meter.
+    /// </summary>
+    public partial class MainUI : Form
+    {
+        public MainUI()
+        {
+            InitializeComponent();
+            int x = 4;
+            foreach (DataRow dr in new MeterList().openAllActive().Rows)
+            {
+                SingleLineCtrl tile = new SingleLineCtrl(CATConvert.ToInt(dr["MeterID"]));
+                tile.Location = new System.Drawing.Point(x, 4);
+                pnlMeters.Controls.Add(tile);
+                x += tile.Width + 4;
+            }
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            StorageRecord sr;
+            foreach (SingleLineCtrl tile in pnlMeters.Controls)
+            {
+                if (GlobalCommon._CurRecords.TryGetValue(tile.MeterID, out sr))
+                {
+                    tile.Kwh = sr.KWh_Plus;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A form with the same Name that is already open is brought to front instead.
+        /// </summary>
+        private void OpenMDI(Form pForm)
+        {
+            foreach (Form f in this.MdiChildren)
+            {
+                if (f.Name == pForm.Name)
+                {
+                    f.Activate();
+                    return;
+                }
+            }
+            pForm.MdiParent = this;
+            pForm.Show();
+        }
+    }
+}
