@@ -3,5 +3,9 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/db.sh velleto_test fresh
+mkdir -p stubs/bin
+gcc -shared -fPIC -o stubs/bin/libptyioctl.so stubs/ptyioctl.c -ldl
+# The tests poll meters on the stand-in's pseudo-terminal.
+export LD_PRELOAD="$PWD/stubs/bin/libptyioctl.so"
 export MONO_IOMAP=all
 xvfb-run -a dotnet test tests/velleTo.Tests.csproj "$@"

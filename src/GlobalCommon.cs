@@ -615,15 +615,14 @@ namespace velleTo
                         }
                         else if (vt.MeterTypeID == (int)enumMeterType.WM3DP && (vt.ValueTypeMapping == "I1" || vt.ValueTypeMapping == "I2" || vt.ValueTypeMapping == "I3"))
                         {
-                            // Register values above 32768 are taken as two's-complement negatives,
-                            // for example 65535 gives -1. Exactly 32768 stays positive. Register
-                            // 112 holds the current scale code and register 113 the power scale
-                            // code.
-                            arType[i] = WM3DP(Raw[(vt.ArrayIndex + 1)] > 32768 ? Raw[(vt.ArrayIndex + 1)] - 65536 : Raw[(vt.ArrayIndex + 1)], Raw[112], false);
+                            // Register values from 32768 up are taken as two's-complement
+                            // negatives, for example 65535 gives -1. Register 112 holds the current
+                            // scale code and register 113 the power scale code.
+                            arType[i] = WM3DP(Raw[(vt.ArrayIndex + 1)] >= 32768 ? Raw[(vt.ArrayIndex + 1)] - 65536 : Raw[(vt.ArrayIndex + 1)], Raw[112], false);
                         }
                         else if (vt.MeterTypeID == (int)enumMeterType.WM3DP && (vt.ValueTypeMapping == "KW1" || vt.ValueTypeMapping == "KW2" || vt.ValueTypeMapping == "KW3" || vt.ValueTypeMapping == "KVA1" || vt.ValueTypeMapping == "KVA2" || vt.ValueTypeMapping == "KVA3" || vt.ValueTypeMapping == "KVar1" || vt.ValueTypeMapping == "KVar2" || vt.ValueTypeMapping == "KVar3" || vt.ValueTypeMapping == "KW" || vt.ValueTypeMapping == "KVA" || vt.ValueTypeMapping == "KVar" || vt.ValueTypeMapping == "Demand"))
                         {
-                            arType[i] = WM3DP(Raw[(vt.ArrayIndex + 1)] > 32768 ? Raw[(vt.ArrayIndex + 1)] - 65536 : Raw[(vt.ArrayIndex + 1)], Raw[113], true);
+                            arType[i] = WM3DP(Raw[(vt.ArrayIndex + 1)] >= 32768 ? Raw[(vt.ArrayIndex + 1)] - 65536 : Raw[(vt.ArrayIndex + 1)], Raw[113], true);
 
                         }
                         else
@@ -742,8 +741,8 @@ namespace velleTo
                                 }
 
                                 // Demand, kVArh and demand-control values get no column text. They
-                                // still reach StoreValue, with oneValue holding whatever the
-                                // previous value type left in it.
+                                // still reach StoreValue with their own value.
+                                oneValue = arType[i];
                                 if (vt.ValueTypeID != mt.DemandValueID && vt.ValueTypeID != mt.KVarhValueID &&
                                     vt.ValueTypeID != mt.DemandControlValueID)
                                 {
@@ -925,14 +924,12 @@ namespace velleTo
             if (IsPower)
             {
                 string temp = System.Convert.ToString(inf, 16).PadLeft(3, '0');
-                // CATConvert reads the digit as decimal text, so the hex digits a–f probably do
-                // not produce codes 10–14. The result depends on what CATConvert returns for them.
-                inf = CATConvert.ToInt(temp.Substring(0, 1));
+                inf = System.Convert.ToInt32(temp.Substring(0, 1), 16);
             }
             else
             {
                 string temp = System.Convert.ToString(inf, 16).PadLeft(3, '0');
-                inf = CATConvert.ToInt(temp.Substring(2, 1));
+                inf = System.Convert.ToInt32(temp.Substring(2, 1), 16);
             }
 
             decimal returnDecimal = 0;
@@ -1103,7 +1100,6 @@ namespace velleTo
             try
             {
                 Buff1 = _Bus[LoopID].ReadHoldingRegisters((byte)Address, (ushort)Start, (ushort)Qty);
-                _StatusMeter[item.MeterID].IsAccess = true;
                 _CurRecords[item.MeterID].IsAccess = true;
                 return Buff1;
             }

@@ -282,7 +282,7 @@ namespace ITCAT.CATCommon
         static readonly Regex IndexOptions = new Regex(
             @"\bNONCLUSTERED\s+|\bINCLUDE\s*\([^)]*\)|\bWITH\s*\(\s*PAD_INDEX[^)]*\)", RegexOptions.IgnoreCase);
         static readonly Regex Bracketed = new Regex(@"\[(\w+)\]");
-        static readonly Regex LoopTable = new Regex(@"\bloop\b", RegexOptions.IgnoreCase);
+        static readonly Regex LoopTable = new Regex(@"(?<!`)\bloop\b(?!`)", RegexOptions.IgnoreCase);
         static readonly Regex Quoted = new Regex(@"('(?:[^'\\]|''|\\.)*')");
 
         /// <summary>Rewrites the SQL Server forms in a statement to MariaDB's.</summary>
