@@ -25,16 +25,25 @@ namespace velleTo
         {
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.mnuMonitoring = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlMeters = new System.Windows.Forms.Panel();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // menuStrip1
             // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuMonitoring});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1024, 24);
             this.menuStrip1.TabIndex = 0;
+            // 
+            // mnuMonitoring
+            // 
+            this.mnuMonitoring.Name = "mnuMonitoring";
+            this.mnuMonitoring.Text = "Monitoring";
+            this.mnuMonitoring.Click += new System.EventHandler(this.mnuMonitoring_Click);
             // 
             // pnlMeters
             // 
@@ -70,6 +79,7 @@ namespace velleTo
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem mnuMonitoring;
         private System.Windows.Forms.Panel pnlMeters;
         private System.Windows.Forms.Timer timer1;
     }

@@ -37,6 +37,11 @@ namespace velleTo
             }
         }
 
+        private void mnuMonitoring_Click(object sender, EventArgs e)
+        {
+            OpenMDI(new MonitoringUI());
+        }
+
         /// <summary>
         /// A form with the same Name that is already open is brought to front instead.
         /// </summary>

@@ -6,7 +6,6 @@ namespace velleTo
 	using System.Windows.Forms;
 	using System.Data;
 	using ITCAT.CATCommon;
-	using ZALLERA.CATControl;
     using System.Data.SqlClient;
     using System.Threading;
 

@@ -1,13 +1,7 @@
 using System.Windows.Forms;
-using ZALLERA.R4ND.Modbus;
 using System.Threading;
 using System.IO.Ports;
-using ZALLERA.MeterProtocol;
-using ZALLERA.MeterProtocol.IEC872;
-using BinaryComm;
 using System.ServiceProcess;
-using ZALLERA.EASYVIEW.Control;
-using ZALLERA.R4ND.Monitor.Configuration;
 
 namespace velleTo
 {

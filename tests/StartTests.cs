@@ -11,55 +11,13 @@ namespace velleTo.Tests
     /// <summary>Runs the program from its entry point on a thread of its own and drives its windows.</summary>
     public class StartTests
     {
-        static Thread StartProgram()
-        {
-            Thread t = new Thread(() => typeof(GlobalCommon).Assembly.EntryPoint.Invoke(null, null));
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            return t;
-        }
-
-        internal static Form WaitForForm(Func<Form, bool> match, int seconds)
-        {
-            Form found = null;
-            Db.WaitFor(() => (found = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(match)) != null, seconds);
-            Assert.True(found != null, "Open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
-            return found;
-        }
-
-        internal static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        internal static void Click(Form form, string button)
-        {
-            form.Invoke((MethodInvoker)(() => Find<Button>(form, button).PerformClick()));
-        }
-
-        static Form PassSplashAndDongleCheck(string button)
-        {
-            Form splash = WaitForForm(f => f is LoadUI, 20);
-            Form check = WaitForForm(f => f is CheckSerialUI, 20);
-            Assert.False(splash.Visible);
-            Assert.Equal("Not found Hard Lock!", Find<Label>(check, "label1").Text);
-            Click(check, button);
-            return WaitForForm(f => f is MainUI, 20);
-        }
-
-        static void Close(Form form, Thread program)
-        {
-            form.Invoke((MethodInvoker)form.Close);
-            Assert.True(program.Join(20000));
-        }
-
         [Fact]
         public void Simulate_leads_to_the_main_window_with_rising_tiles()
         {
             Db.Reset();
             int meterId = Db.AddMeter("Tile 1", 30, 1, 1);
-            Thread program = StartProgram();
-            Form main = PassSplashAndDongleCheck("btnSimulate");
+            Thread program = Ui.StartProgram();
+            Form main = Ui.PassSplashAndDongleCheck("btnSimulate");
             Assert.True(GlobalCommon.IsSimulate);
             Assert.Equal(0, GlobalCommon.HardLockType);
             SingleLineCtrl tile = main.Controls.Find("pnlMeters", true).Single().Controls.OfType<SingleLineCtrl>().Single();
@@ -67,7 +25,7 @@ namespace velleTo.Tests
             Assert.True(Db.WaitFor(() => tile.Kwh > 0, 20));
             decimal kwh = tile.Kwh;
             Assert.True(Db.WaitFor(() => tile.Kwh > kwh, 20));
-            Close(main, program);
+            Ui.Close(main, program);
             GlobalCommon.IsSimulate = false;
         }
 
@@ -78,13 +36,13 @@ namespace velleTo.Tests
             int meterId = Db.AddMeter("Live 1", 30, 1, 1);
             DbMgr.exeNonQuery("UPDATE meter SET IsAccess = 'Y' WHERE MeterID = @p0", meterId);
             DbMgr.exeNonQuery("INSERT INTO read_seq (SeqNo, MeterTypeID, StartAddress, Quantity) VALUES (1, 30, 0, 10)");
-            Thread program = StartProgram();
-            Form main = PassSplashAndDongleCheck("btnOK");
+            Thread program = Ui.StartProgram();
+            Form main = Ui.PassSplashAndDongleCheck("btnOK");
             Assert.False(GlobalCommon.IsSimulate);
             Assert.Equal(0, GlobalCommon.HardLockType);
             // Its loop has no port, so the live read fails and marks the meter down.
             Assert.True(Db.WaitFor(() => "N".Equals(Db.Scalar("SELECT IsAccess FROM meter WHERE MeterID = @p0", meterId)), 20));
-            Close(main, program);
+            Ui.Close(main, program);
         }
 
         static void Service(string action)
@@ -99,9 +57,9 @@ namespace velleTo.Tests
             Service("stop");
             try
             {
-                Thread program = StartProgram();
-                WaitForForm(f => f is LoadUI, 20);
-                Form message = WaitForForm(f => f.GetType().Name == "MessageBoxForm" && f.Text == "MCS_DRAVEVIO", 20);
+                Thread program = Ui.StartProgram();
+                Ui.WaitForForm(f => f is LoadUI, 20);
+                Form message = Ui.WaitForForm(f => f.GetType().Name == "MessageBoxForm" && f.Text == "MCS_DRAVEVIO", 20);
                 message.Invoke((MethodInvoker)message.Close);
                 Assert.True(program.Join(20000));
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is MainUI || f is CheckSerialUI);
@@ -118,7 +76,7 @@ namespace velleTo.Tests
             Db.Reset();
             int meterId = Db.AddMeter("Drag 1", 30, 1, 1);
             SingleLineCtrl tile = new SingleLineCtrl(meterId);
-            Label name = Find<Label>(tile, "lblMeterName");
+            Label name = Ui.Find<Label>(tile, "lblMeterName");
             Assert.Equal("Drag 1", name.Text);
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(name, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 5, 0) });
             typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(name, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 40, 25, 0) });

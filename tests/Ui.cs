@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace velleTo.Tests
+{
+    /// <summary>Runs the program from its entry point on a thread of its own and drives its windows.</summary>
+    static class Ui
+    {
+        internal static Thread StartProgram()
+        {
+            Thread t = new Thread(() => typeof(GlobalCommon).Assembly.EntryPoint.Invoke(null, null));
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            return t;
+        }
+
+        internal static Form WaitForForm(Func<Form, bool> match, int seconds)
+        {
+            Form found = null;
+            Db.WaitFor(() => (found = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(match)) != null, seconds);
+            Assert.True(found != null, "Open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
+            return found;
+        }
+
+        internal static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        internal static void Click(Form form, string button)
+        {
+            form.Invoke((MethodInvoker)(() => Find<Button>(form, button).PerformClick()));
+        }
+
+        internal static Form PassSplashAndDongleCheck(string button)
+        {
+            Form splash = WaitForForm(f => f is LoadUI, 20);
+            Form check = WaitForForm(f => f is CheckSerialUI, 20);
+            Assert.False(splash.Visible);
+            Assert.Equal("Not found Hard Lock!", Find<Label>(check, "label1").Text);
+            Click(check, button);
+            return WaitForForm(f => f is MainUI, 20);
+        }
+
+        internal static void Close(Form form, Thread program)
+        {
+            form.Invoke((MethodInvoker)form.Close);
+            Assert.True(program.Join(20000));
+        }
+
+        /// <summary>Runs on the window's thread.</summary>
+        internal static T On<T>(Control control, Func<T> func)
+        {
+            return (T)control.Invoke(func);
+        }
+
+        internal static void On(Control control, Action action)
+        {
+            control.Invoke(action);
+        }
+
+        /// <summary>Clicks a menu item of the main window and waits for the window it opens.</summary>
+        internal static Form Open(Form main, string menuItem, Func<Form, bool> match)
+        {
+            On(main, () => ((ToolStripMenuItem)main.MainMenuStrip.Items.Find(menuItem, true).Single()).PerformClick());
+            Form window = WaitForForm(match, 10);
+            Assert.Same(main, window.MdiParent);
+            return window;
+        }
+
+        /// <summary>Starts the program, passes the dongle check with OK and gives the main window.</summary>
+        internal static Form StartLive(out Thread program)
+        {
+            program = StartProgram();
+            return PassSplashAndDongleCheck("btnOK");
+        }
+    }
+}
