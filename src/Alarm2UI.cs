@@ -113,6 +113,11 @@ namespace velleTo
 				"MCS_ABB", "AlarmSound")) == 1 ? true : false;
 		}
 
+		private void AlarmUI_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			GlobalCommon.OnAlarm -= new GlobalCommon.AlarmHandler(GlobalCommon_OnAlarm);
+		}
+
 		void GlobalCommon_OnAlarm(object myObject, AlarmArgs myArgs)
 		{
 			// OnAlarm can be raised off the UI thread. Invoke runs the update on the thread that
@@ -691,6 +696,7 @@ namespace velleTo
 			this.Name = "Alarm2UI";
 			this.Text = "Alarm";
 			this.Load += new EventHandler(this.AlarmUI_Load);
+			this.FormClosed += new FormClosedEventHandler(this.AlarmUI_FormClosed);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel2.ResumeLayout(false);
 			this.splitContainer1.ResumeLayout(false);

@@ -1467,7 +1467,7 @@ namespace velleTo
         private static void AlarmAlert(object pMsgAlarm)
         {
             _onAlarm(null, new AlarmArgs((MessageAlarm)pMsgAlarm));
-            if (CATConvert.ToInt(RegistryMgr.GetRegistry("MCS_DRAVEVIO", "AlarmSound")) == 1)
+            if (CATConvert.ToInt(RegistryMgr.GetRegistry("MCS_ABB", "AlarmSound")) == 1)
             {
                 SoundPlayer simpleSound = new SoundPlayer();
                 simpleSound.SoundLocation = Application.StartupPath + "\\alarm.wav";

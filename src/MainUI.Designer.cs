@@ -26,6 +26,7 @@ namespace velleTo
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.mnuMonitoring = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuAlarm = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlMeters = new System.Windows.Forms.Panel();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
@@ -33,7 +34,8 @@ namespace velleTo
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuMonitoring});
+            this.mnuMonitoring,
+            this.mnuAlarm});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1024, 24);
@@ -44,6 +46,12 @@ namespace velleTo
             this.mnuMonitoring.Name = "mnuMonitoring";
             this.mnuMonitoring.Text = "Monitoring";
             this.mnuMonitoring.Click += new System.EventHandler(this.mnuMonitoring_Click);
+            // 
+            // mnuAlarm
+            // 
+            this.mnuAlarm.Name = "mnuAlarm";
+            this.mnuAlarm.Text = "Alarm";
+            this.mnuAlarm.Click += new System.EventHandler(this.mnuAlarm_Click);
             // 
             // pnlMeters
             // 
@@ -80,6 +88,7 @@ namespace velleTo
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem mnuMonitoring;
+        private System.Windows.Forms.ToolStripMenuItem mnuAlarm;
         private System.Windows.Forms.Panel pnlMeters;
         private System.Windows.Forms.Timer timer1;
     }

@@ -42,6 +42,11 @@ namespace velleTo
             OpenMDI(new MonitoringUI());
         }
 
+        private void mnuAlarm_Click(object sender, EventArgs e)
+        {
+            OpenMDI(new Alarm2UI());
+        }
+
         /// <summary>
         /// A form with the same Name that is already open is brought to front instead.
         /// </summary>
