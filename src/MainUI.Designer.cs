@@ -27,6 +27,7 @@ namespace velleTo
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.mnuMonitoring = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAlarm = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuBilling = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlMeters = new System.Windows.Forms.Panel();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
@@ -35,7 +36,8 @@ namespace velleTo
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuMonitoring,
-            this.mnuAlarm});
+            this.mnuAlarm,
+            this.mnuBilling});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1024, 24);
@@ -52,6 +54,12 @@ namespace velleTo
             this.mnuAlarm.Name = "mnuAlarm";
             this.mnuAlarm.Text = "Alarm";
             this.mnuAlarm.Click += new System.EventHandler(this.mnuAlarm_Click);
+            // 
+            // mnuBilling
+            // 
+            this.mnuBilling.Name = "mnuBilling";
+            this.mnuBilling.Text = "Billing";
+            this.mnuBilling.Click += new System.EventHandler(this.mnuBilling_Click);
             // 
             // pnlMeters
             // 
@@ -89,6 +97,7 @@ namespace velleTo
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem mnuMonitoring;
         private System.Windows.Forms.ToolStripMenuItem mnuAlarm;
+        private System.Windows.Forms.ToolStripMenuItem mnuBilling;
         private System.Windows.Forms.Panel pnlMeters;
         private System.Windows.Forms.Timer timer1;
     }

@@ -47,6 +47,11 @@ namespace velleTo
             OpenMDI(new Alarm2UI());
         }
 
+        private void mnuBilling_Click(object sender, EventArgs e)
+        {
+            OpenMDI(new BillingReportUI());
+        }
+
         /// <summary>
         /// A form with the same Name that is already open is brought to front instead.
         /// </summary>

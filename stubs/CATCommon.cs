@@ -282,6 +282,9 @@ namespace ITCAT.CATCommon
         static readonly Regex IndexOptions = new Regex(
             @"\bNONCLUSTERED\s+|\bINCLUDE\s*\([^)]*\)|\bWITH\s*\(\s*PAD_INDEX[^)]*\)", RegexOptions.IgnoreCase);
         static readonly Regex Bracketed = new Regex(@"\[(\w+)\]");
+        static readonly Regex Top = new Regex(@"^\s*SELECT\s+TOP\s*\(\s*(\d+)\s*\)(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Regex Weekday = new Regex(@"\bDATENAME\s*\(\s*weekday\s*,", RegexOptions.IgnoreCase);
+        static readonly Regex TimeOfDay = new Regex(@"\bCONVERT\s*\(\s*\[char\]\s*,\s*([\w.]+)\s*,\s*108\s*\)", RegexOptions.IgnoreCase);
         static readonly Regex LoopTable = new Regex(@"(?<!`)\bloop\b(?!`)", RegexOptions.IgnoreCase);
         static readonly Regex Quoted = new Regex(@"('(?:[^'\\]|''|\\.)*')");
 
@@ -293,10 +296,12 @@ namespace ITCAT.CATCommon
             {
                 string p = OnPrimary.Replace(parts[i], "");
                 p = IndexOptions.Replace(p, "");
+                p = Weekday.Replace(p, "DAYNAME(");
+                p = TimeOfDay.Replace(p, "DATE_FORMAT($1, '%H:%i:%s')");
                 p = Bracketed.Replace(p, "`$1`");
                 parts[i] = LoopTable.Replace(p, "`loop`");
             }
-            sql = string.Concat(parts);
+            sql = Top.Replace(string.Concat(parts), "SELECT $2 LIMIT $1");
             return IfExists.Replace(sql, "BEGIN NOT ATOMIC IF EXISTS($1) THEN $2; ELSE $3; END IF; END");
         }
     }

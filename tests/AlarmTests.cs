@@ -173,9 +173,7 @@ namespace velleTo.Tests
             Alarm al = AddAlarm(1, 2101, 235, 2, 225, 2);
             for (int i = 0; i < 35; i++)
                 new Translog { AlarmID = al.AlarmID, AlarmType = enumAlarmType.AlarmLo, AlarmValue = i, AlarmSetPoint = 225, LogDesc = "" }.add();
-            // The program plays alarm.wav from its own folder; under the tests that is the test host's.
-            string sound = Path.Combine(Application.StartupPath, "alarm.wav");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "alarm.wav"), sound, true);
+            string sound = Ui.BesideHost("alarm.wav");
             string export = Path.Combine(Path.GetTempPath(), "velleto-events-" + Guid.NewGuid().ToString("N") + ".csv");
             using (MeterStandIn meters = new MeterStandIn())
             {

@@ -47,6 +47,9 @@ namespace velleTo.Tests
 
         internal static void Close(Form form, Thread program)
         {
+            // Dialogs left open by a failed step go first, so that the program can end.
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToArray().Where(f => f != form && f.Modal))
+                open.Invoke((MethodInvoker)open.Close);
             form.Invoke((MethodInvoker)form.Close);
             Assert.True(program.Join(20000));
         }
@@ -69,6 +72,18 @@ namespace velleTo.Tests
             Form window = WaitForForm(match, 10);
             Assert.Same(main, window.MdiParent);
             return window;
+        }
+
+        /// <summary>
+        /// The program reads its files from its own folder; under the tests that is the test
+        /// host's, so the file is put there and its path given.
+        /// </summary>
+        internal static string BesideHost(string file)
+        {
+            string path = System.IO.Path.Combine(Application.StartupPath, file);
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), path, true);
+            return path;
         }
 
         /// <summary>Starts the program, passes the dongle check with OK and gives the main window.</summary>
