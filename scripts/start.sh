@@ -5,7 +5,7 @@
 # stand-in on its pseudo-terminal, with the registers of stubs/sample-registers.json.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-bash scripts/db.sh velleto
+bash scripts/setup.sh velleto
 dotnet build src/velleTo.csproj -v q -nologo
 export MONO_IOMAP=all
 if [ "${1:-}" = "meters" ]; then

@@ -2,7 +2,7 @@
 # Installs what is missing, starts MariaDB with a fresh test database, builds and runs the tests.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-bash scripts/db.sh velleto_test fresh
+bash scripts/setup.sh velleto_test fresh
 mkdir -p stubs/bin
 gcc -shared -fPIC -o stubs/bin/libptyioctl.so stubs/ptyioctl.c -ldl
 # The tests poll meters on the stand-in's pseudo-terminal.

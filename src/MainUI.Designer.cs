@@ -26,6 +26,8 @@ namespace velleTo
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.mnuMonitoring = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTrend = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuHistorical = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAlarm = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBilling = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlMeters = new System.Windows.Forms.Panel();
@@ -36,6 +38,8 @@ namespace velleTo
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuMonitoring,
+            this.mnuTrend,
+            this.mnuHistorical,
             this.mnuAlarm,
             this.mnuBilling});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -48,6 +52,18 @@ namespace velleTo
             this.mnuMonitoring.Name = "mnuMonitoring";
             this.mnuMonitoring.Text = "Monitoring";
             this.mnuMonitoring.Click += new System.EventHandler(this.mnuMonitoring_Click);
+            // 
+            // mnuTrend
+            // 
+            this.mnuTrend.Name = "mnuTrend";
+            this.mnuTrend.Text = "Trend";
+            this.mnuTrend.Click += new System.EventHandler(this.mnuTrend_Click);
+            // 
+            // mnuHistorical
+            // 
+            this.mnuHistorical.Name = "mnuHistorical";
+            this.mnuHistorical.Text = "Historical";
+            this.mnuHistorical.Click += new System.EventHandler(this.mnuHistorical_Click);
             // 
             // mnuAlarm
             // 
@@ -96,6 +112,8 @@ namespace velleTo
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem mnuMonitoring;
+        private System.Windows.Forms.ToolStripMenuItem mnuTrend;
+        private System.Windows.Forms.ToolStripMenuItem mnuHistorical;
         private System.Windows.Forms.ToolStripMenuItem mnuAlarm;
         private System.Windows.Forms.ToolStripMenuItem mnuBilling;
         private System.Windows.Forms.Panel pnlMeters;

@@ -42,6 +42,16 @@ namespace velleTo
             OpenMDI(new MonitoringUI());
         }
 
+        private void mnuTrend_Click(object sender, EventArgs e)
+        {
+            OpenMDI(new TrendUI());
+        }
+
+        private void mnuHistorical_Click(object sender, EventArgs e)
+        {
+            OpenMDI(new HistoricalUI());
+        }
+
         private void mnuAlarm_Click(object sender, EventArgs e)
         {
             OpenMDI(new Alarm2UI());

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZedGraph;
-using ITCAT.CATControl;
 using System.Data;
 using System.Drawing;
 using ITCAT.CATCommon;

@@ -2,8 +2,10 @@
 // members that velleTo calls. Every statement goes to MariaDB through MySqlConnector; the T-SQL
 // forms that velleTo sends and MariaDB rejects are rewritten to their MariaDB equal in DbMgr.Rewrite.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.Text;
 using System.Text.RegularExpressions;
 using Microsoft.Win32;
 using MySqlConnector;
@@ -284,9 +286,46 @@ namespace ITCAT.CATCommon
         static readonly Regex Bracketed = new Regex(@"\[(\w+)\]");
         static readonly Regex Top = new Regex(@"^\s*SELECT\s+TOP\s*\(\s*(\d+)\s*\)(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex Weekday = new Regex(@"\bDATENAME\s*\(\s*weekday\s*,", RegexOptions.IgnoreCase);
+        static readonly Regex DateText = new Regex(@"\bCONVERT\s*\(\s*varchar\s*\(\s*\d+\s*\)\s*,\s*([\w.]+)\s*,\s*20\s*\)", RegexOptions.IgnoreCase);
+        static readonly Regex ToDateTime = new Regex(@"\bCONVERT\s*\(\s*datetime\s*,\s*([\w.]+)\s*\)", RegexOptions.IgnoreCase);
+        static readonly Regex Pivot = new Regex(
+            @"\(\s*(SELECT\s+(.*?)\s+FROM\s.*?)\)\s*(\w+)\s+PIVOT\s*\(\s*(\w+)\s*\(\s*(\w+)\s*\)\s+FOR\s+(\w+)\s+IN\s*\(([^)]*)\)\s*\)\s*(\w+)",
+            RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex TimeOfDay = new Regex(@"\bCONVERT\s*\(\s*\[char\]\s*,\s*([\w.]+)\s*,\s*108\s*\)", RegexOptions.IgnoreCase);
         static readonly Regex LoopTable = new Regex(@"(?<!`)\bloop\b(?!`)", RegexOptions.IgnoreCase);
         static readonly Regex Quoted = new Regex(@"('(?:[^'\\]|''|\\.)*')");
+
+        /// <summary>
+        /// (source) s PIVOT (AGG(value) FOR name IN (a, b)) p becomes a grouped select over the
+        /// source's other columns with one AGG(CASE WHEN name = 'a' THEN value END) per listed name.
+        /// </summary>
+        private static string PivotAsGroupBy(Match m)
+        {
+            string value = m.Groups[5].Value, name = m.Groups[6].Value;
+            List<string> others = new List<string>();
+            int depth = 0, start = 0;
+            string list = m.Groups[2].Value + ",";
+            for (int i = 0; i < list.Length; i++)
+            {
+                if (list[i] == '(') depth++;
+                else if (list[i] == ')') depth--;
+                else if (list[i] == ',' && depth == 0)
+                {
+                    string column = Regex.Match(list.Substring(start, i - start), @"(\w+)\W*$").Groups[1].Value;
+                    if (!column.Equals(value, StringComparison.OrdinalIgnoreCase) && !column.Equals(name, StringComparison.OrdinalIgnoreCase))
+                        others.Add(column);
+                    start = i + 1;
+                }
+            }
+            StringBuilder select = new StringBuilder("(SELECT " + string.Join(", ", others));
+            foreach (string item in m.Groups[7].Value.Split(','))
+            {
+                string column = item.Trim().Trim('`');
+                select.Append(", " + m.Groups[4].Value + "(CASE WHEN " + name + " = '" + column + "' THEN " + value + " END) AS `" + column + "`");
+            }
+            select.Append(" FROM (" + m.Groups[1].Value + ") " + m.Groups[3].Value + " GROUP BY " + string.Join(", ", others) + ") " + m.Groups[8].Value);
+            return select.ToString();
+        }
 
         /// <summary>Rewrites the SQL Server forms in a statement to MariaDB's.</summary>
         public static string Rewrite(string sql)
@@ -298,10 +337,13 @@ namespace ITCAT.CATCommon
                 p = IndexOptions.Replace(p, "");
                 p = Weekday.Replace(p, "DAYNAME(");
                 p = TimeOfDay.Replace(p, "DATE_FORMAT($1, '%H:%i:%s')");
+                p = DateText.Replace(p, "DATE_FORMAT($1, '%Y-%m-%d %H:%i:%s')");
+                p = ToDateTime.Replace(p, "CAST($1 AS datetime)");
                 p = Bracketed.Replace(p, "`$1`");
                 parts[i] = LoopTable.Replace(p, "`loop`");
             }
             sql = Top.Replace(string.Concat(parts), "SELECT $2 LIMIT $1");
+            sql = Pivot.Replace(sql, PivotAsGroupBy);
             return IfExists.Replace(sql, "BEGIN NOT ATOMIC IF EXISTS($1) THEN $2; ELSE $3; END IF; END");
         }
     }

@@ -199,15 +199,9 @@ namespace velleTo.Tests
                     Assert.Equal("Main feeder|Voltage L1|235.00|240.00|High", Items(window).Last());
                     Assert.True(Db.WaitFor(() => File.GetLastAccessTime(sound).Year > 2000, 10));
 
-                    window.BeginInvoke((MethodInvoker)(() => Ui.Find<Button>(window, "btnExport").PerformClick()));
-                    Form dialog = Ui.WaitForForm(f => f.GetType().Name == "DialogForm", 10);
-                    Ui.On(dialog, () =>
-                    {
-                        dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = export;
-                        dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                    });
-                    Form done = Ui.WaitForForm(f => f.GetType().Name == "MessageBoxForm", 10);
-                    Ui.On(done, () => done.Close());
+                    Ui.Press(window, "btnExport");
+                    Ui.SaveAs(export);
+                    Assert.StartsWith("Export Event alarm", Ui.CloseMessage());
                     string[] lines = File.ReadAllLines(export);
                     Assert.Equal(37, lines.Length);
                     Assert.StartsWith("Date Time\tMeter", lines[0]);

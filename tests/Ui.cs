@@ -86,6 +86,67 @@ namespace velleTo.Tests
             return path;
         }
 
+        /// <summary>Picks a colour in the colour dialog that the program has opened, and says OK.</summary>
+        internal static void PickColor(int swatch)
+        {
+            Form dialog = WaitForForm(f => f.GetType().Name == "DialogForm" && f.Text == "Color", 10);
+            On(dialog, () =>
+            {
+                Control[] swatches = All(dialog).Where(c => c.GetType().Name == "SmallColorControl").ToArray();
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(swatches[swatch], new object[] { EventArgs.Empty });
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            });
+        }
+
+        /// <summary>Types a path into the file dialog that the program has opened, and saves.</summary>
+        internal static void SaveAs(string path)
+        {
+            Form dialog = WaitForForm(f => f.GetType().Name == "DialogForm" && f.Text == "Save As", 10);
+            On(dialog, () =>
+            {
+                dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            });
+        }
+
+        /// <summary>Closes the message box that the program shows, and gives its text.</summary>
+        internal static string CloseMessage()
+        {
+            Form message = WaitForForm(f => f.GetType().Name == "MessageBoxForm", 10);
+            string text = (string)message.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(message);
+            On(message, () => message.Close());
+            return text;
+        }
+
+        internal static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                    yield return d;
+            }
+        }
+
+        /// <summary>Clicks a button without waiting, for one that opens a dialog.</summary>
+        internal static void Press(Form window, string button)
+        {
+            window.BeginInvoke((MethodInvoker)(() =>
+            {
+                Control c = window.Controls.Find(button, true).SingleOrDefault();
+                if (c != null)
+                    ((Button)c).PerformClick();
+                else
+                    ToolItem(window, button).PerformClick();
+            }));
+        }
+
+        internal static ToolStripItem ToolItem(Form window, string name)
+        {
+            return All(window).OfType<ToolStrip>().SelectMany(t => t.Items.Find(name, true)).Single();
+        }
+
         /// <summary>Starts the program, passes the dongle check with OK and gives the main window.</summary>
         internal static Form StartLive(out Thread program)
         {

@@ -1,12 +1,13 @@
 #!/usr/bin/env bash
 # Installs what velleTo needs on Debian, starts MariaDB on this machine and makes the database
 # named as the first argument (velleto by default), its user and its tables. An existing database
-# is kept, unless the second argument is "fresh".
+# is kept, unless the second argument is "fresh". It also starts CUPS with a PDF printer, since the
+# print previews need a printer.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 db="${1:-velleto}"
 need=""
-for p in mono-complete libgdiplus xvfb mariadb-server; do
+for p in mono-complete libgdiplus xvfb mariadb-server cups printer-driver-cups-pdf; do
   dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then
@@ -29,3 +30,10 @@ for host in localhost 127.0.0.1; do
   mysql -u root -e "CREATE USER IF NOT EXISTS 'velleto'@'$host' IDENTIFIED BY 'velleto';
     GRANT ALL ON $db.* TO 'velleto'@'$host';"
 done
+if ! lpstat -r >/dev/null 2>&1; then
+  service cups start
+fi
+if ! lpstat -p PDF >/dev/null 2>&1; then
+  lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
+  lpadmin -d PDF
+fi
