@@ -47,7 +47,6 @@ namespace velleTo.Tests
             new Graph { ProfileID = 2, MeterID = 1, ValueTypeID = 2110, Color = "Blue" }.add();
             new Graph { ProfileID = 2, MeterID = 2, ValueTypeID = 2101, Color = "Green" }.add();
             string csv = Path.Combine(Path.GetTempPath(), "velleto-history-" + Guid.NewGuid().ToString("N") + ".csv");
-            string jpeg = Path.ChangeExtension(csv, ".jpg");
             using (new MeterStandIn())
             {
                 Thread program;
@@ -84,37 +83,12 @@ namespace velleTo.Tests
                     Assert.Equal("velleTo Historical 05/Dec/2026 to 05/Dec/2026", Ui.On(preview, () => ((PrintPreviewDialog)preview).Document.DocumentName));
                     Ui.On(preview, () => preview.Close());
 
-                    Ui.Press(window, "btnPrint");
-                    Form print = Ui.WaitForForm(f => f.GetType().Name == "DialogForm" && f.Text == "Print", 10);
-                    Ui.On(print, () => print.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick());
-
-                    Ui.Press(window, "btnSave");
-                    Ui.SaveAs(jpeg);
-                    Assert.True(Db.WaitFor(() => File.Exists(jpeg) && new FileInfo(jpeg).Length > 0, 10));
-                    Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(jpeg).Take(2).ToArray());
-
-                    Ui.Press(window, "btnCopy");
-                    Assert.Contains("Clip", Ui.CloseMessage(), StringComparison.OrdinalIgnoreCase);
-
-                    Ui.On(window, () => zg.ContextMenuStrip.Show(zg, new Point(40, 40)));
-                    window.BeginInvoke((MethodInvoker)(() =>
-                    {
-                        ToolStripItem item = zg.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => (string)i.Tag == "backgroud_color");
-                        zg.ContextMenuStrip.Close();
-                        item.PerformClick();
-                    }));
-                    Ui.PickColor(20);
-                    Assert.True(Db.WaitFor(() => RegistryMgr.GetRegistry("MCS_DRAVEVIO", "BGcolorHistorical") == Color.Silver.ToArgb().ToString(), 10));
-                    Ui.On(window, () => window.Close());
-                    window = Ui.Open(main, "mnuHistorical", f => f is HistoricalUI);
-                    zg = Ui.On(window, () => Ui.Find<ZedGraphControl>(window, "zg1"));
-                    Assert.Equal(Color.Silver.ToArgb(), Ui.On(window, () => zg.GraphPane.Chart.Fill.Color.ToArgb()));
+                    Ui.CheckGraphTools(main, window, "mnuHistorical", "BGcolorHistorical");
                 }
                 finally
                 {
                     Ui.Close(main, program);
                     File.Delete(csv);
-                    File.Delete(jpeg);
                     RegistryMgr.SetRegistry("MCS_DRAVEVIO", "BGcolorHistorical", "0");
                 }
             }

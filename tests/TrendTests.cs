@@ -102,7 +102,6 @@ namespace velleTo.Tests
         [Fact]
         public void Trend_scales_pictures_and_background()
         {
-            string jpeg = Path.Combine(Path.GetTempPath(), "velleto-trend-" + Guid.NewGuid().ToString("N") + ".jpg");
             RegistryMgr.SetRegistry("MCS_DRAVEVIO", "BGcolorTrend", "0");
             Run((meters, main, window) =>
             {
@@ -114,11 +113,6 @@ namespace velleTo.Tests
                 });
                 Assert.Equal(new[] { 100.0, 1000.0 }, Ui.On(window, () => new[] { zg.GraphPane.YAxis.Scale.Min, zg.GraphPane.YAxis.Scale.Max }));
 
-                Ui.Press(window, "btnSave");
-                Ui.SaveAs(jpeg);
-                Assert.True(Db.WaitFor(() => File.Exists(jpeg) && new FileInfo(jpeg).Length > 0, 10));
-                Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(jpeg).Take(2).ToArray());
-
                 Ui.On(window, () =>
                 {
                     zg.GraphPane.ZoomStack.Push(zg.GraphPane, ZoomState.StateType.Zoom);
@@ -127,29 +121,8 @@ namespace velleTo.Tests
                 Ui.On(window, () => Ui.ToolItem(window, "btnUndoZoom").PerformClick());
                 Assert.Equal(new object[] { false, 1000.0 }, Ui.On(window, () => new object[] { zg.GraphPane.IsZoomed, zg.GraphPane.YAxis.Scale.Max }));
 
-                Ui.Press(window, "btnPrint");
-                Form print = Ui.WaitForForm(f => f.GetType().Name == "DialogForm" && f.Text == "Print", 10);
-                Ui.On(print, () => print.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick());
-
-                Ui.Press(window, "btnCopy");
-                Assert.Contains("Clip", Ui.CloseMessage(), StringComparison.OrdinalIgnoreCase);
-
-                // The background colour from the graph's menu is kept for the next opening.
-                Ui.On(window, () => zg.ContextMenuStrip.Show(zg, new Point(40, 40)));
-                window.BeginInvoke((MethodInvoker)(() =>
-                {
-                    ToolStripItem item = zg.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => (string)i.Tag == "backgroud_color");
-                    zg.ContextMenuStrip.Close();
-                    item.PerformClick();
-                }));
-                Ui.PickColor(20);
-                Assert.True(Db.WaitFor(() => RegistryMgr.GetRegistry("MCS_DRAVEVIO", "BGcolorTrend") == Color.Silver.ToArgb().ToString(), 10));
-                Ui.On(window, () => window.Close());
-                window = Ui.Open(main, "mnuTrend", f => f is TrendUI);
-                zg = Ui.On(window, () => Ui.Find<ZedGraphControl>(window, "zg1"));
-                Assert.Equal(Color.Silver.ToArgb(), Ui.On(window, () => zg.GraphPane.Chart.Fill.Color.ToArgb()));
+                Ui.CheckGraphTools(main, window, "mnuTrend", "BGcolorTrend");
             });
-            File.Delete(jpeg);
             RegistryMgr.SetRegistry("MCS_DRAVEVIO", "BGcolorTrend", "0");
         }
     }

@@ -147,6 +147,43 @@ namespace velleTo.Tests
             return All(window).OfType<ToolStrip>().SelectMany(t => t.Items.Find(name, true)).Single();
         }
 
+        /// <summary>
+        /// The graph's toolbar and menu: Print opens the print dialog, Save writes a JPEG, Copy
+        /// says it copied, and the background colour chosen from the graph's menu is kept in the
+        /// registry for the window opened anew.
+        /// </summary>
+        internal static void CheckGraphTools(Form main, Form window, string menuItem, string registryName)
+        {
+            string jpeg = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "velleto-" + Guid.NewGuid().ToString("N") + ".jpg");
+            ZedGraph.ZedGraphControl zg = On(window, () => Find<ZedGraph.ZedGraphControl>(window, "zg1"));
+            Press(window, "btnPrint");
+            Form print = WaitForForm(f => f.GetType().Name == "DialogForm" && f.Text == "Print", 10);
+            On(print, () => print.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick());
+
+            Press(window, "btnSave");
+            SaveAs(jpeg);
+            Assert.True(Db.WaitFor(() => System.IO.File.Exists(jpeg) && new System.IO.FileInfo(jpeg).Length > 0, 10));
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, System.IO.File.ReadAllBytes(jpeg).Take(2).ToArray());
+            System.IO.File.Delete(jpeg);
+
+            Press(window, "btnCopy");
+            Assert.Contains("Clip", CloseMessage(), StringComparison.OrdinalIgnoreCase);
+
+            On(window, () => zg.ContextMenuStrip.Show(zg, new System.Drawing.Point(40, 40)));
+            window.BeginInvoke((MethodInvoker)(() =>
+            {
+                ToolStripItem item = zg.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => (string)i.Tag == "backgroud_color");
+                zg.ContextMenuStrip.Close();
+                item.PerformClick();
+            }));
+            PickColor(20);
+            string silver = System.Drawing.Color.Silver.ToArgb().ToString();
+            Assert.True(Db.WaitFor(() => ITCAT.CATCommon.RegistryMgr.GetRegistry("MCS_DRAVEVIO", registryName) == silver, 10));
+            On(window, () => window.Close());
+            Form again = Open(main, menuItem, f => f.GetType() == window.GetType());
+            Assert.Equal(silver, On(again, () => Find<ZedGraph.ZedGraphControl>(again, "zg1").GraphPane.Chart.Fill.Color.ToArgb().ToString()));
+        }
+
         /// <summary>Starts the program, passes the dongle check with OK and gives the main window.</summary>
         internal static Form StartLive(out Thread program)
         {
