@@ -30,7 +30,7 @@ for host in localhost 127.0.0.1; do
   mysql -u root -e "CREATE USER IF NOT EXISTS 'velleto'@'$host' IDENTIFIED BY 'velleto';
     GRANT ALL ON $db.* TO 'velleto'@'$host';"
 done
-if ! lpstat -r >/dev/null 2>&1; then
+if ! lpstat -r 2>/dev/null | grep -q "is running"; then
   service cups start
 fi
 if ! lpstat -p PDF >/dev/null 2>&1; then
