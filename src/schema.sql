@@ -187,5 +187,5 @@ CREATE TABLE records (
 );
 
 INSERT INTO profile (ProfileID, ProfileName, XScaleType, YScaleMin, YScaleMax) VALUES
-  (1, 'Trend', 0, 0, 0),
-  (2, 'Historical', 0, 0, 0);
+  (1, 'Trend', 0, 0, 500),
+  (2, 'Historical', 0, 0, 500);
