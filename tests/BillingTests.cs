@@ -13,11 +13,7 @@ namespace velleTo.Tests
     {
         static void Record(int meterId, DateTime time, decimal kwh, decimal demand, decimal kvar)
         {
-            string table = Db.MonthTable(time);
-            if (!Records.IsTableExists(time))
-                GlobalCommon.CreateRecordTable(table, DbMgr.DBProvider);
-            DbMgr.exeNonQuery("INSERT INTO " + table + " (MeterID, RecordTick, ReadTime, KWh_Plus, Demand, KVar) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
-                meterId, time.Ticks.ToString(), time, kwh, demand, kvar);
+            Db.Record(meterId, time, "KWh_Plus, Demand, KVar", kwh, demand, kvar);
         }
 
         /// <summary>Weekday peak, evening peak, late night, a holiday and a Saturday.</summary>

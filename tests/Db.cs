@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using ITCAT.CATCommon;
 using Xunit;
@@ -36,6 +37,20 @@ namespace velleTo.Tests
             m.LoopID = loopId;
             m.Address = address.ToString();
             return m.add();
+        }
+
+        /// <summary>
+        /// Writes a history row of the meter at the time into its month's table, made as the program
+        /// makes it when it is missing; the values fill the named columns after the key.
+        /// </summary>
+        public static void Record(int meterId, DateTime time, string columns, params object[] values)
+        {
+            if (!Records.IsTableExists(time))
+                GlobalCommon.CreateRecordTable(MonthTable(time), DbMgr.DBProvider);
+            string[] names = columns.Split(',');
+            DbMgr.exeNonQuery("INSERT INTO " + MonthTable(time) + " (MeterID, RecordTick, ReadTime, " + columns + ") VALUES (@p0, @p1, @p2"
+                + string.Concat(names.Select((n, i) => ", @p" + (i + 3))) + ")",
+                new object[] { meterId, time.Ticks.ToString(), time }.Concat(values).ToArray());
         }
 
         public static object Scalar(string sql, params object[] values)

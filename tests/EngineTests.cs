@@ -54,10 +54,7 @@ namespace velleTo.Tests
             DateTime nov = new DateTime(2026, 11, 20, 10, 15, 0), dec = new DateTime(2026, 12, 5, 8, 30, 0);
             foreach (DateTime d in new[] { nov, dec, dec.AddDays(10) })
             {
-                if (!Records.IsTableExists(d))
-                    GlobalCommon.CreateRecordTable(Db.MonthTable(d), DbMgr.DBProvider);
-                DbMgr.exeNonQuery("INSERT INTO " + Db.MonthTable(d) + " (MeterID, RecordTick, ReadTime, ReadMinute, KW) VALUES (@p0, @p1, @p2, @p3, @p4)",
-                    meterId, d.Ticks.ToString(), d, d.Minute, d.Day);
+                Db.Record(meterId, d, "ReadMinute, KW", d.Minute, d.Day);
             }
 
             DataTable t = new RecordsList().openHisotryUnion(new DateTime(2026, 10, 25), new DateTime(2026, 12, 10), 1, meterId.ToString(), "", ", KW");

@@ -14,14 +14,6 @@ namespace velleTo.Tests
     /// <summary>The Historical window (profile 2) over readings recorded on 5 December 2026.</summary>
     public class HistoricalTests
     {
-        static void Record(int meterId, DateTime time, string column, decimal value)
-        {
-            if (!Records.IsTableExists(time))
-                GlobalCommon.CreateRecordTable(Db.MonthTable(time), DbMgr.DBProvider);
-            DbMgr.exeNonQuery("INSERT INTO " + Db.MonthTable(time) + " (MeterID, RecordTick, ReadTime, ReadMinute, " + column + ") VALUES (@p0, @p1, @p2, @p3, @p4)",
-                meterId, time.Ticks.ToString(), time, time.Minute, value);
-        }
-
         /// <summary>Whether the curve shows each reading at its time.</summary>
         static bool Shows(CurveItem curve, DateTime first, params double[] readings)
         {
@@ -39,11 +31,11 @@ namespace velleTo.Tests
             DateTime day = new DateTime(2026, 12, 5, 8, 30, 10);
             foreach (int i in new[] { 0, 1, 15 })
             {
-                Record(1, day.AddMinutes(i), "KW", 5 + i);
-                Record(2, day.AddMinutes(i).AddSeconds(20), "U1", 230 + i);
+                Db.Record(1, day.AddMinutes(i), "ReadMinute, KW", day.AddMinutes(i).Minute, 5 + i);
+                Db.Record(2, day.AddMinutes(i).AddSeconds(20), "ReadMinute, U1", day.AddMinutes(i).Minute, 230 + i);
             }
-            Record(1, day.AddDays(1), "KW", 99);
-            Record(2, day.AddDays(1), "U1", 99);
+            Db.Record(1, day.AddDays(1), "KW", 99);
+            Db.Record(2, day.AddDays(1), "U1", 99);
             new Graph { ProfileID = 2, MeterID = 1, ValueTypeID = 2110, Color = "Blue" }.add();
             new Graph { ProfileID = 2, MeterID = 2, ValueTypeID = 2101, Color = "Green" }.add();
             string csv = Path.Combine(Path.GetTempPath(), "velleto-history-" + Guid.NewGuid().ToString("N") + ".csv");
