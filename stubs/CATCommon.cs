@@ -293,6 +293,7 @@ namespace ITCAT.CATCommon
             RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex TimeOfDay = new Regex(@"\bCONVERT\s*\(\s*\[char\]\s*,\s*([\w.]+)\s*,\s*108\s*\)", RegexOptions.IgnoreCase);
         static readonly Regex LoopTable = new Regex(@"(?<!`)\bloop\b(?!`)", RegexOptions.IgnoreCase);
+        static readonly Regex SchemaTables = new Regex(@"\bINFORMATION_SCHEMA\.TABLES\s+WHERE\s", RegexOptions.IgnoreCase);
         static readonly Regex Quoted = new Regex(@"('(?:[^'\\]|''|\\.)*')");
 
         /// <summary>
@@ -340,6 +341,8 @@ namespace ITCAT.CATCommon
                 p = DateText.Replace(p, "DATE_FORMAT($1, '%Y-%m-%d %H:%i:%s')");
                 p = ToDateTime.Replace(p, "CAST($1 AS datetime)");
                 p = Bracketed.Replace(p, "`$1`");
+                // SQL Server's view holds the current database's tables only.
+                p = SchemaTables.Replace(p, "$0TABLE_SCHEMA = DATABASE() AND ");
                 parts[i] = LoopTable.Replace(p, "`loop`");
             }
             sql = Top.Replace(string.Concat(parts), "SELECT $2 LIMIT $1");

@@ -36,6 +36,9 @@ namespace velleTo.Tests
             }
             Db.Record(1, day.AddDays(1), "KW", 99);
             Db.Record(2, day.AddDays(1), "U1", 99);
+            // The search's scratch table stands only in another database that the user sees.
+            DbMgr.exeNonQuery("DROP TABLE IF EXISTS TempRecords");
+            DbMgr.exeNonQuery("CREATE TABLE IF NOT EXISTS velleto_test_beside.TempRecords (ReadTime datetime)");
             new Graph { ProfileID = 2, MeterID = 1, ValueTypeID = 2110, Color = "Blue" }.add();
             new Graph { ProfileID = 2, MeterID = 2, ValueTypeID = 2101, Color = "Green" }.add();
             string csv = Path.Combine(Path.GetTempPath(), "velleto-history-" + Guid.NewGuid().ToString("N") + ".csv");
