@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -51,17 +50,10 @@ namespace velleTo.Tests
             // Dialogs left open by a failed step go first, so that the program can end.
             foreach (Form open in Application.OpenForms.Cast<Form>().ToArray().Where(f => f != form && f.Modal))
                 open.Invoke((MethodInvoker)open.Close);
-            // The closing main window posts the program's quit to itself, and Mono drops that message
-            // when the window is already gone; a window kept on the program's thread posts it again.
-            Control keeper = On(form, () => { Control c = new Control(); c.CreateControl(); return c; });
+            // A closed dialog's modal loop runs on until its next message, and the main window closed
+            // within it posts no quit, since the loop's context is the dialog's: so the loop ends first.
+            Assert.True(Db.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f != form && f.Modal), 10));
             form.Invoke((MethodInvoker)form.Close);
-            if (!program.Join(5000))
-                keeper.BeginInvoke((MethodInvoker)(() =>
-                {
-                    Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
-                    xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[]
-                        { keeper.Handle, Enum.ToObject(typeof(Form).Assembly.GetType("System.Windows.Forms.Msg"), 0x12), IntPtr.Zero, IntPtr.Zero });
-                }));
             Assert.True(program.Join(20000));
         }
 
