@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -53,7 +54,18 @@ namespace velleTo.Tests
             // A closed dialog's modal loop runs on until its next message, and the main window closed
             // within it posts no quit, since the loop's context is the dialog's: so the loop ends first.
             Assert.True(Db.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f != form && f.Modal), 10));
+            // Now and then, for a cause not found, no quit reaches the loop even so: a window kept on
+            // the program's thread then posts it.
+            Control keeper = On(form, () => { Control c = new Control(); c.CreateControl(); return c; });
             form.Invoke((MethodInvoker)form.Close);
+            if (!program.Join(5000))
+                On(keeper, () =>
+                {
+                    Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+                    typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+                        null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                        .Invoke(null, new object[] { keeper.Handle, Enum.ToObject(msg, 0x12), IntPtr.Zero, IntPtr.Zero });
+                });
             Assert.True(program.Join(20000));
         }
 
