@@ -49,11 +49,12 @@ namespace velleTo.Tests
         internal static void Close(Form form, Thread program)
         {
             // Dialogs left open by a failed step go first, so that the program can end.
-            foreach (Form open in Application.OpenForms.Cast<Form>().ToArray().Where(f => f != form && f.Modal))
+            Func<Form, bool> dialog = f => f != form && f.Modal;
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToArray().Where(dialog))
                 open.Invoke((MethodInvoker)open.Close);
             // A closed dialog's modal loop runs on until its next message, and the main window closed
             // within it posts no quit, since the loop's context is the dialog's: so the loop ends first.
-            Assert.True(Db.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f != form && f.Modal), 10));
+            Assert.True(Db.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(dialog), 10));
             // Now and then, for a cause not found, no quit reaches the loop even so: a window kept on
             // the program's thread then posts it.
             Control keeper = On(form, () => { Control c = new Control(); c.CreateControl(); return c; });
