@@ -433,7 +433,7 @@ namespace velleTo
 			" ,LoopID = " + this._LoopID.ToString() +
 			" ,IsActive = " + DbMgr.formatDbBool(this._IsActive) +
 			" ,IsAccess = " + DbMgr.formatDbBool(this._IsAccess) +
-			" ,KwhNow = " + this._KwhNow.ToString() +
+			" ,KwhNow = " + DbMgr.formatDbDecimal(this._KwhNow) +
 			" WHERE MeterID = " + this._MeterID.ToString() ;
 
 			retVal = DbMgr.exeNonQuery(strSQL) ;
@@ -459,7 +459,7 @@ namespace velleTo
 			" ,LoopID = " + this._LoopID.ToString() +
 			" ,IsActive = " + DbMgr.formatDbBool(this._IsActive) +
 			" ,IsAccess = " + DbMgr.formatDbBool(this._IsAccess) +
-			" ,KwhNow = " + this._KwhNow.ToString() +
+			" ,KwhNow = " + DbMgr.formatDbDecimal(this._KwhNow) +
 			" WHERE MeterID = " + this._MeterID.ToString() ;
 
 			retVal = pConn.exeNonQuery(strSQL) ;

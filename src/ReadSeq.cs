@@ -171,8 +171,7 @@ namespace velleTo
 
 		
 		/// <summary>
-		/// This overload sends the current ReadSeqID as an explicit column value, while the
-		/// Connection overload leaves it out; MeterTypeID is then overwritten with the returned ID.
+		/// ReadSeqID is omitted so the table supplies it; the returned ID then replaces the field.
 		/// </summary>
 		public int add()
 		{
@@ -180,13 +179,11 @@ namespace velleTo
 			int iNewID = 0;
 
 			strSQL = "INSERT INTO read_seq(" +
-			"ReadSeqID," +
 			"SeqNo," +
 			"MeterTypeID," +
 			"StartAddress," +
 			"Quantity "+
 			") VALUES(" +
-			this._ReadSeqID.ToString() + ", " +
 			this._SeqNo.ToString() + ", " +
 			this._MeterTypeID.ToString() + ", " +
 			this._StartAddress.ToString() + ", " +

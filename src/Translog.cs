@@ -142,7 +142,7 @@ namespace velleTo
         {
             string sql;
             int RET = 0;
-            sql = " UPDATE translog SET  LogDate = " + DbMgr.formatDbGetDate() + " ,AlarmID = " + this._AlarmID.ToString() + " ,LogDesc = " + DbMgr.formatDbString(this._LogDesc) + " ,AlarmValue = " + this._AlarmValue.ToString() + " ,AlarmSetPoint = " + this._AlarmSetPoint.ToString() + " ,AlarmType = " + ((int)this._AlarmType).ToString() + " WHERE TranslogID = " + this._TranslogID.ToString();
+            sql = " UPDATE translog SET  LogDate = " + DbMgr.formatDbGetDate() + " ,AlarmID = " + this._AlarmID.ToString() + " ,LogDesc = " + DbMgr.formatDbString(this._LogDesc) + " ,AlarmValue = " + DbMgr.formatDbDecimal(this._AlarmValue) + " ,AlarmSetPoint = " + DbMgr.formatDbDecimal(this._AlarmSetPoint) + " ,AlarmType = " + ((int)this._AlarmType).ToString() + " WHERE TranslogID = " + this._TranslogID.ToString();
             RET = DbMgr.exeNonQuery(sql);
             return RET;
         }
@@ -151,7 +151,7 @@ namespace velleTo
         {
             string sql;
             int RET = 0;
-            sql = " UPDATE translog SET  LogDate = " + DbMgr.formatDbGetDate() + " ,AlarmID = " + this._AlarmID.ToString() + " ,LogDesc = " + DbMgr.formatDbString(this._LogDesc) + " ,AlarmValue = " + this._AlarmValue.ToString() + " ,AlarmSetPoint = " + this._AlarmSetPoint.ToString() + " ,AlarmType = " + ((int)this._AlarmType).ToString() + " WHERE TranslogID = " + this._TranslogID.ToString();
+            sql = " UPDATE translog SET  LogDate = " + DbMgr.formatDbGetDate() + " ,AlarmID = " + this._AlarmID.ToString() + " ,LogDesc = " + DbMgr.formatDbString(this._LogDesc) + " ,AlarmValue = " + DbMgr.formatDbDecimal(this._AlarmValue) + " ,AlarmSetPoint = " + DbMgr.formatDbDecimal(this._AlarmSetPoint) + " ,AlarmType = " + ((int)this._AlarmType).ToString() + " WHERE TranslogID = " + this._TranslogID.ToString();
             RET = pConn.exeNonQuery(sql);
             return RET;
         }
@@ -173,7 +173,7 @@ namespace velleTo
             set
             {
                 this._Alarm = value;
-                this._AlarmID = this._Alarm.AlarmID;
+                this._AlarmID = this._Alarm == null ? 0 : this._Alarm.AlarmID;
             }
         }
 

@@ -318,7 +318,7 @@ namespace velleTo
                     @" ,IsSign = " + DbMgr.formatDbBool(_IsSign) +
                     @" ,NumOfWord = " + _NumOfWord +
                     @" ,ArrayIndex = " + _ArrayIndex +
-                    @" ,AdjValue = " + _AdjValue +
+                    @" ,AdjValue = " + DbMgr.formatDbDecimal(_AdjValue) +
                     @" ,SeqNo = " + _SeqNo +
                     @" ,IsHarmonic = " + DbMgr.formatDbBool(_IsHarmonic) +
                     @" ,IsCTratio = " + DbMgr.formatDbBool(_IsCTratio) +
@@ -345,7 +345,7 @@ namespace velleTo
                     @" ,IsSign = " + DbMgr.formatDbBool(_IsSign) +
                     @" ,NumOfWord = " + _NumOfWord +
                     @" ,ArrayIndex = " + _ArrayIndex +
-                    @" ,AdjValue = " + _AdjValue +
+                    @" ,AdjValue = " + DbMgr.formatDbDecimal(_AdjValue) +
                     @" ,SeqNo = " + _SeqNo +
                     @" ,IsHarmonic = " + DbMgr.formatDbBool(_IsHarmonic) +
                     @" ,IsCTratio = " + DbMgr.formatDbBool(_IsCTratio) +
@@ -469,7 +469,7 @@ namespace velleTo
                         _MeterTypeID == (int)enumMeterType.PM850 
                     )
                     {
-                        return Convert.ToDecimal(pData[_ArrayIndex + 1] * 65536 + pData[_ArrayIndex] )/ _AdjValue;
+                        return Convert.ToDecimal(pData[_ArrayIndex + 1] * 65536L + pData[_ArrayIndex] )/ _AdjValue;
                     }
                     else if (_MeterTypeID == (int)enumMeterType.FPI && _ValueTypeMapping!="KWh_Plus" && _ValueTypeMapping!="KVarh_Plus")
                     {
@@ -483,7 +483,7 @@ namespace velleTo
                     }
                     else if (_MeterTypeID == (int)enumMeterType.FPI && (_ValueTypeMapping == "KWh_Plus" || _ValueTypeMapping == "KVarh_Plus"))
                     {
-                         return Convert.ToDecimal(pData[_ArrayIndex + 1] * 65536 + pData[_ArrayIndex])/ _AdjValue;
+                         return Convert.ToDecimal(pData[_ArrayIndex + 1] * 65536L + pData[_ArrayIndex])/ _AdjValue;
                     }
                     else if (_MeterTypeID == (int)enumMeterType.M588 && _ValueTypeMapping == "KWh_Plus")
                     {
@@ -527,7 +527,7 @@ namespace velleTo
                     }
                     else
                     {
-                        return Convert.ToDecimal((pData[_ArrayIndex] * 65536 + pData[_ArrayIndex + 1])) / _AdjValue;
+                        return Convert.ToDecimal((pData[_ArrayIndex] * 65536L + pData[_ArrayIndex + 1])) / _AdjValue;
                     }
                 }
             }
@@ -595,7 +595,7 @@ namespace velleTo
             }
             else
             {
-                return Convert.ToDecimal((pData[_ArrayIndex] * 65536 + pData[_ArrayIndex + 1])) * Factor_4;
+                return Convert.ToDecimal((pData[_ArrayIndex] * 65536L + pData[_ArrayIndex + 1])) * Factor_4 / _AdjValue;
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Threading;
 using ITCAT.CATCommon;
 using Xunit;
@@ -16,6 +17,8 @@ namespace velleTo.Tests
             RegistryMgr.SetRegistry("MCS_DRAVEVIO", "RecordTime", "0");
             string table = Db.MonthTable(DateTime.Now);
             GlobalCommon.IsSimulate = true;
+            // The polling runs under a culture whose decimal separator is a comma.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
             GlobalCommon.StartReadData();
             try
             {
@@ -40,6 +43,7 @@ namespace velleTo.Tests
             {
                 GlobalCommon.StopReadData();
                 GlobalCommon.IsSimulate = false;
+                CultureInfo.DefaultThreadCurrentCulture = null;
             }
             object kwh = GlobalCommon._CurRecords[meterId].Data.Rows[0]["KWh_Plus"];
             Thread.Sleep(2500);
@@ -64,6 +68,45 @@ namespace velleTo.Tests
             Assert.Equal("Hist 1", t.Rows[0]["MeterName"]);
             // The month without a table gets an empty one.
             Assert.True(Records.IsTableExists(new DateTime(2026, 10, 1)));
+        }
+
+        [Fact]
+        public void Stored_readings_and_limits_keep_their_decimals_under_a_comma_culture()
+        {
+            Db.Reset();
+            int meterId = Db.AddMeter("Comma 1", 30, 1, 1);
+            Alarm al = new Alarm { AlarmDesc = "U1", MeterID = meterId, ValueTypeID = 1 };
+            al.add();
+            Translog tl = new Translog { AlarmID = al.AlarmID, LogDesc = "" };
+            tl.add();
+            Records rec = new Records { MeterID = meterId, RecordTick = "1" };
+            rec.add();
+            Meter meter = new Meter(meterId);
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (Connection conn = new Connection())
+                {
+                    foreach (bool onConnection in new[] { false, true })
+                    {
+                        decimal v = onConnection ? 2.5m : 1.5m;
+                        al.Hi = v; al.Lo = v; al.HysHiAlarm = v; al.HysLoAlarm = v;
+                        meter.KwhNow = v;
+                        tl.AlarmValue = v; tl.AlarmSetPoint = v;
+                        rec.U1 = v; rec.KWh_Plus = v;
+                        Assert.Equal(4, onConnection ? al.update(conn) + meter.update(conn) + tl.update(conn) + rec.update(conn) : al.update() + meter.update() + tl.update() + rec.update());
+                        Assert.Equal(new object[] { v, v, v, v, v, v, v, v, v }, new[] {
+                            Db.Scalar("SELECT Hi FROM alarm"), Db.Scalar("SELECT Lo FROM alarm"), Db.Scalar("SELECT HysHiAlarm FROM alarm"), Db.Scalar("SELECT HysLoAlarm FROM alarm"),
+                            Db.Scalar("SELECT KwhNow FROM meter"), Db.Scalar("SELECT AlarmValue FROM translog"), Db.Scalar("SELECT AlarmSetPoint FROM translog"),
+                            Db.Scalar("SELECT U1 FROM records"), Db.Scalar("SELECT KWh_Plus FROM records") });
+                    }
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Theory]
