@@ -114,11 +114,12 @@ namespace velleTo
                     DateTime StartDate, EndDate;
                     // The billing period runs from the day after the cycle day in the previous
                     // month to the end of the cycle day. With cycle 25 and March 2024, that is 26
-                    // Feb 00:00 to 25 Mar 23:59:59. Cycle + 1 must be a valid day in the selected
-                    // month, and the cycle must be at least 1, or the DateTime constructor throws.
-                    StartDate = new DateTime(ITCAT.CATCommon.CATConvert.ToInt(cboYear.Text), cboMonth.SelectedIndex + 1, ITCAT.CATCommon.CATConvert.ToInt(ITCAT.CATCommon.RegistryMgr.GetRegistry("MCS_ABB", "BillingCycle")) + 1, 0, 0, 0);
-                    StartDate = StartDate.AddMonths(-1);
-                    EndDate = new DateTime(ITCAT.CATCommon.CATConvert.ToInt(cboYear.Text), cboMonth.SelectedIndex + 1, ITCAT.CATCommon.CATConvert.ToInt(ITCAT.CATCommon.RegistryMgr.GetRegistry("MCS_ABB", "BillingCycle")), 23, 59, 59);
+                    // Feb 00:00 to 25 Mar 23:59:59. In a month shorter than the cycle day, the
+                    // cycle ends on its last day. The cycle must be at least 1, or the DateTime
+                    // constructor throws.
+                    StartDate = new DateTime(ITCAT.CATCommon.CATConvert.ToInt(cboYear.Text), cboMonth.SelectedIndex + 1, 1, 0, 0, 0).AddMonths(-1);
+                    StartDate = StartDate.AddDays(Math.Min(ITCAT.CATCommon.CATConvert.ToInt(ITCAT.CATCommon.RegistryMgr.GetRegistry("MCS_ABB", "BillingCycle")), DateTime.DaysInMonth(StartDate.Year, StartDate.Month)));
+                    EndDate = new DateTime(ITCAT.CATCommon.CATConvert.ToInt(cboYear.Text), cboMonth.SelectedIndex + 1, Math.Min(ITCAT.CATCommon.CATConvert.ToInt(ITCAT.CATCommon.RegistryMgr.GetRegistry("MCS_ABB", "BillingCycle")), DateTime.DaysInMonth(ITCAT.CATCommon.CATConvert.ToInt(cboYear.Text), cboMonth.SelectedIndex + 1)), 23, 59, 59);
                     foreach (DataRow dr in dt.Rows)
                     {
                         dr.BeginEdit();
@@ -170,10 +171,11 @@ namespace velleTo
         /// </summary>
         private void ExportToCSV(DataTable tbl, string filename)
         {
+            global::System.IO.StreamWriter sw = null;
             try
             {
                 Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                global::System.IO.StreamWriter sw = new System.IO.StreamWriter(filename, false, System.Text.Encoding.UTF8);
+                sw = new System.IO.StreamWriter(filename, false, System.Text.Encoding.UTF8);
                 DataView dv = new DataView(tbl);
                 // The table must have a ReadTime column, or setting the sort throws.
                 dv.Sort = "ReadTime ASC";
@@ -221,6 +223,8 @@ namespace velleTo
             catch (Exception Ex)
             {
                 Cursor.Current = System.Windows.Forms.Cursors.Default;
+                if (sw != null)
+                    sw.Close();
                 MessageBox.Show(Ex.Message);
             }
         }

@@ -124,7 +124,7 @@ namespace velleTo
                                  _count += _RawData[i].Count;
                          }
                          //เซ็ต คร่าว ๆ
-                         _Data = new int[_count];
+                         int[] data = new int[_count];
                  
                          // The counter is reused as the write position for the copy pass.
                          _count = 0;
@@ -133,10 +133,12 @@ namespace velleTo
                          {
                                  for(int k=0; k < _RawData[j].Count; k++)
                                  {
-                                         _Data[_count++] = _RawData[j].Data[k];
+                                         data[_count++] = _RawData[j].Data[k];
                                  }
                  
                          }
+                         // Replaced only when every block was copied, so a failure keeps the old values.
+                         _Data = data;
                  }
                  catch
                  {

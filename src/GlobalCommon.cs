@@ -839,8 +839,8 @@ namespace velleTo
                         {
                             _TempCompare[item.MeterID] = arType;
                         }
-                        // Three out-of-tolerance samples in a row would replace the reference. The
-                        // counter is reset straight afterwards, so it never gets past 1 here.
+                        // Three out-of-tolerance samples in a row replace the reference; a sample
+                        // within the tolerance resets the counter.
                         if (IsErrorData(arType, _TempCompare[item.MeterID], _PercentError))
                         {
                             _bCompare[item.MeterID]++;
@@ -849,7 +849,10 @@ namespace velleTo
                                 _TempCompare[item.MeterID] = arType;
                             }
                         }
-                        _bCompare[item.MeterID] = 0;
+                        else
+                        {
+                            _bCompare[item.MeterID] = 0;
+                        }
                         // A new month gives a new table name, and the table is created on its
                         // first write.
                         _TableName = "record_" + DateTime.Now.ToString("yyyyMM", _cul);
@@ -879,11 +882,11 @@ namespace velleTo
                         sbColDup.Append(", KwhBefore");
                         // KwhBefore is the kWh at the previous history write and KwhAfter is the
                         // current kWh. Example: 1200.5 and 1203.25 give KwhDiff 2.75.
-                        sbValDup.Append(", " + _StatusMeter[item.MeterID].KwhNow.ToString("##0.##"));
+                        sbValDup.Append(", " + _StatusMeter[item.MeterID].KwhNow.ToString("##0.##", _cul));
                         sbColDup.Append(", KwhAfter");
-                        sbValDup.Append(", " + _CurRecords[item.MeterID].KWh_Plus.ToString("##0.##"));
+                        sbValDup.Append(", " + _CurRecords[item.MeterID].KWh_Plus.ToString("##0.##", _cul));
                         sbColDup.Append(", KwhDiff");
-                        sbValDup.Append(", " + (_CurRecords[item.MeterID].KWh_Plus - _StatusMeter[item.MeterID].KwhNow).ToString("###0.##"));
+                        sbValDup.Append(", " + (_CurRecords[item.MeterID].KWh_Plus - _StatusMeter[item.MeterID].KwhNow).ToString("###0.##", _cul));
 
                         // The primary key is (MeterID, RecordTick) with ticks taken from ReadTime,
                         // so two inserts for the same meter and the same read time collide.
@@ -897,7 +900,7 @@ namespace velleTo
                         DbMgr.exeNonQuery(sb.ToString());
 
                         // Persists the baseline so the next KwhDiff continues across restarts.
-                        sb = new StringBuilder("UPDATE meter SET KwhNow = " + _CurRecords[item.MeterID].KWh_Plus.ToString("###0.##")
+                        sb = new StringBuilder("UPDATE meter SET KwhNow = " + _CurRecords[item.MeterID].KWh_Plus.ToString("###0.##", _cul)
                             + " WHERE MeterID = " + item.MeterID);
                         DbMgr.exeNonQuery(sb.ToString());
                         // Keeps the in-memory baseline equal to what was just written.
@@ -1588,8 +1591,8 @@ namespace velleTo
                         if (col.ColumnName != "MeterID" && col.ColumnName != "RecordTick" && col.ColumnName != "ReadTime" && col.ColumnName != "ReadMinute" && col.ColumnName != "ReadQuater" && col.ColumnName != "ReadHour" && col.ColumnName != "Read6Hour" && col.ColumnName != "ReadDay" && col.ColumnName != "ReadWeek" && col.ColumnName != "ReadMonth" && col.ColumnName != "ReadYear")
                         {
                             sbCol.Append(", " + col.ColumnName);
-                            sbVal.Append(", " + CATConvert.ToDecimal(_CurRecords[MeterID].Data.Rows[0][col.ColumnName]));
-                            sbNow.Append(", " + col.ColumnName + "=" + CATConvert.ToDecimal(_CurRecords[MeterID].Data.Rows[0][col.ColumnName]));
+                            sbVal.Append(", " + DbMgr.formatDbDecimal(CATConvert.ToDecimal(_CurRecords[MeterID].Data.Rows[0][col.ColumnName])));
+                            sbNow.Append(", " + col.ColumnName + "=" + DbMgr.formatDbDecimal(CATConvert.ToDecimal(_CurRecords[MeterID].Data.Rows[0][col.ColumnName])));
                         }
                     }
 
@@ -1653,9 +1656,9 @@ namespace velleTo
                     DateTime.Now.Month + ", " + DateTime.Now.Year + sbVal + ")");
                     DbMgr.exeNonQuery(sb.ToString());
 
-                    // The baseline is persisted with the default number format instead of
+                    // The baseline is persisted with the database's number format instead of
                     // "###0.##".
-                    sb = new StringBuilder("UPDATE meter SET KwhNow = " + _CurRecords[MeterID].KWh_Plus + " WHERE MeterID = " + MeterID);
+                    sb = new StringBuilder("UPDATE meter SET KwhNow = " + DbMgr.formatDbDecimal(_CurRecords[MeterID].KWh_Plus) + " WHERE MeterID = " + MeterID);
                     DbMgr.exeNonQuery(sb.ToString());
                     _StatusMeter[MeterID].KwhNow = _CurRecords[MeterID].KWh_Plus;
 

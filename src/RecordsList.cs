@@ -160,9 +160,9 @@ namespace velleTo
         {   
             string TableName = "";            
             string Query;
-            DateTime Start = new DateTime(CATConvert.ToInt(pYear), CATConvert.ToInt(pMonth),BillingCycleDay + 1, 0, 0, 0);
-            Start = Start.AddMonths(-1);
-            DateTime End = new DateTime(CATConvert.ToInt(pYear), CATConvert.ToInt(pMonth), BillingCycleDay, 23, 59, 59);
+            DateTime Start = new DateTime(CATConvert.ToInt(pYear), CATConvert.ToInt(pMonth), 1, 0, 0, 0).AddMonths(-1);
+            Start = Start.AddDays(Math.Min(BillingCycleDay, DateTime.DaysInMonth(Start.Year, Start.Month)));
+            DateTime End = new DateTime(CATConvert.ToInt(pYear), CATConvert.ToInt(pMonth), Math.Min(BillingCycleDay, DateTime.DaysInMonth(CATConvert.ToInt(pYear), CATConvert.ToInt(pMonth))), 23, 59, 59);
             TableName = GetTableName(Start, End);
             Query  = "SELECT       a.MeterID, a.MeterName, a.MeterNo, a.MeterSerial, a.MeterDesc, a.BillingType,";
             Query += " MIN(b.KWh_Plus) AS kWhBefore, MAX(b.KWh_Plus) AS kWhAfter, MAX(b.KWh_Plus)  - MIN(b.KWh_Plus) AS KwhDiff, " + pRate.ToString() + " AS Rate,";
@@ -257,17 +257,17 @@ namespace velleTo
             }
             else if (smapling == enumSamplingView.AvgFiveMinute)
             {
-                whereClause += " AND { fn MOD (ReadMinute,5)} = 0 OR ReadMinute = 0 )";
+                whereClause += " AND ({ fn MOD (ReadMinute,5)} = 0 OR ReadMinute = 0) )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
             else if (smapling == enumSamplingView.AvgFifteenMinute)
             {
-                whereClause += " AND ReadMinute = 0 OR { fn MOD (ReadMinute,15)} = 0  )";
+                whereClause += " AND (ReadMinute = 0 OR { fn MOD (ReadMinute,15)} = 0)  )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
             else if (smapling == enumSamplingView.AvgThirdtyMinute)
             {
-                whereClause += " AND ReadMinute = 0 OR ReadMinute = 30 )";
+                whereClause += " AND (ReadMinute = 0 OR ReadMinute = 30) )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }//AvgOneHour, AvgOneDay
             else if (smapling == enumSamplingView.AvgOneHour)
@@ -283,7 +283,7 @@ namespace velleTo
 
             query = "SELECT     MAX(R.ReadTime) AS ReadTime, meter.MeterID, meter.MeterName, AVG(R.U1) AS V1, AVG(R.U2) AS V2, AVG(R.U3) AS V3,"
                 + " AVG(R.I1) AS I1, AVG(R.I2) AS I2, AVG(R.I3) AS I3, AVG(R.U12) AS U12, AVG(R.U23)  AS U23, AVG(R.U31) AS U31, "
-                + "AVG(R.KW) AS KW, AVG(R.KW1) AS KW1, AVG(R.KW2) AS KW2, AVG(R.KW2) AS KW2, AVG(R.KVar) AS KVar, AVG(R.KVar1) AS KVar1, "
+                + "AVG(R.KW) AS KW, AVG(R.KW1) AS KW1, AVG(R.KW2) AS KW2, AVG(R.KW3) AS KW3, AVG(R.KVar) AS KVar, AVG(R.KVar1) AS KVar1, "
                 + "AVG(R.KVar2) AS KVar2, AVG(R.KVar3) AS KVar3 , AVG(R.PF) AS PF, AVG(R.PF1) AS PF1, AVG(R.PF2) AS PF2, AVG(R.PF3) AS PF3, "
                 + "MAX(R.KWh_Plus) AS MaxKwh, MIN(R.KwhBefore)  AS KwhBefore, MAX(R.KwhAfter) AS KwhAfter, SUM(R.KwhDiff) AS KwhDiff, AVG(R.VLL) AS VLL, " 
                 + "AVG (R.NI) AS NI, AVG(R.F) AS F FROM  meter INNER JOIN  (" + TableName + ") R ON meter.MeterID = R.MeterID " + whereClause + " GROUP By" 
@@ -360,17 +360,17 @@ namespace velleTo
             }
             else if (smapling == enumSamplingView.AvgFiveMinute)
             {
-                whereClause += " AND { fn MOD (ReadMinute,5)} = 0 OR ReadMinute = 0 )";
+                whereClause += " AND ({ fn MOD (ReadMinute,5)} = 0 OR ReadMinute = 0) )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
             else if (smapling == enumSamplingView.AvgFifteenMinute)
             {
-                whereClause += " AND ReadMinute = 0 OR { fn MOD (ReadMinute,15)} = 0  )";
+                whereClause += " AND (ReadMinute = 0 OR { fn MOD (ReadMinute,15)} = 0)  )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
             else if (smapling == enumSamplingView.AvgThirdtyMinute)
             {
-                whereClause += " AND ReadMinute = 0 OR ReadMinute = 30 )";
+                whereClause += " AND (ReadMinute = 0 OR ReadMinute = 30) )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }//AvgOneHour, AvgOneDay
             else if (smapling == enumSamplingView.AvgOneHour)
@@ -386,7 +386,7 @@ namespace velleTo
 
             query = "SELECT     MAX(R.ReadTime) AS ReadTime, meter.MeterID, meter.MeterName, AVG(R.U1) AS V1, AVG(R.U2) AS V2, AVG(R.U3) AS V3,"
                 + " AVG(R.I1) AS I1, AVG(R.I2) AS I2, AVG(R.I3) AS I3, AVG(R.U12) AS U12, AVG(R.U23)  AS U23, AVG(R.U31) AS U31, "
-                + "AVG(R.KW) AS KW, AVG(R.KW1) AS KW1, AVG(R.KW2) AS KW2, AVG(R.KW2) AS KW2, AVG(R.KVar) AS KVar, AVG(R.KVar1) AS KVar1, "
+                + "AVG(R.KW) AS KW, AVG(R.KW1) AS KW1, AVG(R.KW2) AS KW2, AVG(R.KW3) AS KW3, AVG(R.KVar) AS KVar, AVG(R.KVar1) AS KVar1, "
                 + "AVG(R.KVar2) AS KVar2, AVG(R.KVar3) AS KVar3 , AVG(R.PF) AS PF, AVG(R.PF1) AS PF1, AVG(R.PF2) AS PF2, AVG(R.PF3) AS PF3, "
                 + "MAX(R.KWh_Plus) AS MaxKwh, MIN(R.KwhBefore)  AS KwhBefore, MAX(R.KwhAfter) AS KwhAfter, SUM(R.KwhDiff) AS KwhDiff, AVG(R.VLL) AS VLL, " 
                 + "AVG (R.NI) AS NI, AVG(R.F) AS F FROM  meter INNER JOIN  " + TableName + " R ON meter.MeterID = R.MeterID " + whereClause + " GROUP By" 
@@ -409,7 +409,7 @@ namespace velleTo
             }
             else if (smapling == enumSamplingView.AvgFiveMinute)
             {
-                whereClause += " AND { fn MOD (ReadMinute,5) } = 0 OR ReadMinute = 0 ";
+                whereClause += " AND ({ fn MOD (ReadMinute,5) } = 0 OR ReadMinute = 0) ";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
             else if (smapling == enumSamplingView.AvgFifteenMinute)
@@ -419,7 +419,7 @@ namespace velleTo
             }
             else if (smapling == enumSamplingView.AvgThirdtyMinute)
             {
-                whereClause += " AND ReadMinute = 0 OR ReadMinute = 30 ";
+                whereClause += " AND (ReadMinute = 0 OR ReadMinute = 30) ";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }//AvgOneHour, AvgOneDay
             else if (smapling == enumSamplingView.AvgOneHour)
@@ -435,7 +435,7 @@ namespace velleTo
 
             query = "SELECT     MAX(R.ReadTime) AS ReadTime, meter.MeterID, meter.MeterName, AVG(R.U1) AS V1, AVG(R.U2) AS V2, AVG(R.U3) AS V3,"
                 + " AVG(R.I1) AS I1, AVG(R.I2) AS I2, AVG(R.I3) AS I3, AVG(R.U12) AS U12, AVG(R.U23)  AS U23, AVG(R.U31) AS U31, "
-                + "AVG(R.KW) AS KW, AVG(R.KW1) AS KW1, AVG(R.KW2) AS KW2, AVG(R.KW2) AS KW2, AVG(R.KVar) AS KVar, AVG(R.KVar1) AS KVar1, "
+                + "AVG(R.KW) AS KW, AVG(R.KW1) AS KW1, AVG(R.KW2) AS KW2, AVG(R.KW3) AS KW3, AVG(R.KVar) AS KVar, AVG(R.KVar1) AS KVar1, "
                 + "AVG(R.KVar2) AS KVar2, AVG(R.KVar3) AS KVar3 , AVG(R.PF) AS PF, AVG(R.PF1) AS PF1, AVG(R.PF2) AS PF2, AVG(R.PF3) AS PF3, "
                 + "MAX(R.KWh_Plus) AS MaxKwh, MIN(R.KwhBefore)  AS KwhBefore, MAX(R.KwhAfter) AS KwhAfter, SUM(R.KwhDiff) AS KwhDiff FROM  meter INNER JOIN  " + TableName + " R ON meter.MeterID = R.MeterID " + whereClause + " GROUP By "  
                 + select + " Order BY " + select;
@@ -536,8 +536,8 @@ namespace velleTo
                 + " AND MeterID = " + MeterID.ToString()
                 + " AND ({ fn HOUR(ReadTime) } BETWEEN 9 AND 22) " 
                 + " AND (DATENAME(weekday, ReadTime) <> 'Saturday') AND (DATENAME(weekday, ReadTime) <> 'Sunday') " 
-                +" AND (DAY(ReadTime) NOT IN " 
-                + " (SELECT  DAY(HolidayDate)  " 
+                +" AND (CAST(ReadTime AS date) NOT IN " 
+                + " (SELECT  CAST(HolidayDate AS date)  " 
                 + " FROM    holiday " 
                 + " WHERE   (HolidayDate BETWEEN" 
                 + DbMgr.formatDbDateTime(dtFrom) + " and " + DbMgr.formatDbDateTime(dtTo) 
@@ -565,8 +565,8 @@ namespace velleTo
                 + " AND MeterID = " + MeterID.ToString()
                 + " AND ({ fn HOUR(ReadTime) } BETWEEN 23 AND 24 OR { fn HOUR(ReadTime) } BETWEEN 0 AND 8) "
                 + " AND (DATENAME(weekday, ReadTime) <> 'Saturday') AND (DATENAME(weekday, ReadTime) <> 'Sunday') "
-                + " AND (DAY(ReadTime) NOT IN "
-                + " (SELECT  DAY(HolidayDate)  "
+                + " AND (CAST(ReadTime AS date) NOT IN "
+                + " (SELECT  CAST(HolidayDate AS date)  "
                 + " FROM    holiday "
                 + " WHERE   (HolidayDate BETWEEN"
                 + DbMgr.formatDbDateTime(dtFrom) + " and " + DbMgr.formatDbDateTime(dtTo)
@@ -593,8 +593,8 @@ namespace velleTo
                 + DbMgr.formatDbDateTime(dtFrom) + " and " + DbMgr.formatDbDateTime(dtTo)
                 + " AND MeterID = " + MeterID.ToString()
                 + " AND ((DATENAME(weekday, ReadTime) = 'Saturday' OR DATENAME(weekday, ReadTime) = 'Sunday')  " 
-                +       " OR (DAY(ReadTime) IN " 
-                + " (SELECT  DAY(HolidayDate)  "
+                +       " OR (CAST(ReadTime AS date) IN " 
+                + " (SELECT  CAST(HolidayDate AS date)  "
                 + " FROM    holiday "
                 + " WHERE   (HolidayDate BETWEEN"
                 + DbMgr.formatDbDateTime(dtFrom) + " and " + DbMgr.formatDbDateTime(dtTo)
@@ -622,8 +622,8 @@ namespace velleTo
                 + " AND MeterID = " + MeterID.ToString()
                 + " AND ({ fn HOUR(ReadTime) } BETWEEN 9 AND 22) "
                 + " AND (DATENAME(weekday, ReadTime) <> 'Saturday') AND (DATENAME(weekday, ReadTime) <> 'Sunday') "
-                + " AND (DAY(ReadTime) NOT IN "
-                + " (SELECT  DAY(HolidayDate)  "
+                + " AND (CAST(ReadTime AS date) NOT IN "
+                + " (SELECT  CAST(HolidayDate AS date)  "
                 + " FROM    holiday "
                 + " WHERE   (HolidayDate BETWEEN"
                 + DbMgr.formatDbDateTime(dtFrom) + " and " + DbMgr.formatDbDateTime(dtTo)
@@ -650,8 +650,8 @@ namespace velleTo
                 + " AND MeterID = " + MeterID.ToString()
                 + " AND ({ fn HOUR(ReadTime) } BETWEEN 23 AND 24 OR { fn HOUR(ReadTime) } BETWEEN 0 AND 8) "
                 + " AND (DATENAME(weekday, ReadTime) <> 'Saturday') AND (DATENAME(weekday, ReadTime) <> 'Sunday') "
-                + " AND (DAY(ReadTime) NOT IN "
-                + " (SELECT  DAY(HolidayDate)  "
+                + " AND (CAST(ReadTime AS date) NOT IN "
+                + " (SELECT  CAST(HolidayDate AS date)  "
                 + " FROM    holiday "
                 + " WHERE   (HolidayDate BETWEEN"
                 + DbMgr.formatDbDateTime(dtFrom) + " and " + DbMgr.formatDbDateTime(dtTo)
@@ -677,8 +677,8 @@ namespace velleTo
                 + DbMgr.formatDbDateTime(dtFrom) + " and " + DbMgr.formatDbDateTime(dtTo)
                 + " AND MeterID = " + MeterID.ToString()
                 + " AND ((DATENAME(weekday, ReadTime) = 'Saturday' OR DATENAME(weekday, ReadTime) = 'Sunday')  "
-                +       " OR (DAY(ReadTime) IN "
-                + " (SELECT  DAY(HolidayDate)  "
+                +       " OR (CAST(ReadTime AS date) IN "
+                + " (SELECT  CAST(HolidayDate AS date)  "
                 + " FROM    holiday "
                 + " WHERE   (HolidayDate BETWEEN"
                 + DbMgr.formatDbDateTime(dtFrom) + " and " + DbMgr.formatDbDateTime(dtTo)
@@ -704,7 +704,7 @@ namespace velleTo
                 + DbMgr.formatDbDateTime(dtFrom) + " and " + DbMgr.formatDbDateTime(dtTo)
                 + " AND MeterID = " + MeterID.ToString()
                 + " AND (CONVERT([char], ReadTime, 108) BETWEEN '18:30:00' AND '21:29:59') "
-                + " AND (DAY(ReadTime) >= " + dtFrom.Day + " AND "
+                + " AND (DAY(ReadTime) >= " + dtFrom.Day + (dtFrom.Month == dtTo.Month ? " AND " : " OR ")
                 + " DAY(ReadTime) <= " + dtTo.Day + ")"
                 + "  ORDER BY Demand DESC";
             DataTable tbl = DbMgr.exeQuery(query);
@@ -728,7 +728,7 @@ namespace velleTo
                 + DbMgr.formatDbDateTime(dtFrom) + " and " + DbMgr.formatDbDateTime(dtTo)
                 + " AND MeterID = " + MeterID.ToString()
                 + " AND  (CONVERT([char], ReadTime, 108) BETWEEN '08:00:00' AND '18:29:59')  "
-                + " AND (DAY(ReadTime) >= " + dtFrom.Day + " AND "
+                + " AND (DAY(ReadTime) >= " + dtFrom.Day + (dtFrom.Month == dtTo.Month ? " AND " : " OR ")
                 + "DAY(ReadTime) <= " + dtTo.Day + ")"
                 + "  ORDER BY Demand DESC";
             DataTable tbl = DbMgr.exeQuery(query);
@@ -752,7 +752,7 @@ namespace velleTo
                 + DbMgr.formatDbDateTime(dtFrom) + " and " + DbMgr.formatDbDateTime(dtTo)
                 + " AND MeterID = " + MeterID.ToString()
                 + " AND (CONVERT([char], ReadTime, 108) BETWEEN '21:30:00' AND '23:59:59' OR CONVERT([char], ReadTime, 108) BETWEEN '00:00:00' AND '07:59:59')  "
-                + " AND (DAY(ReadTime) >= " + dtFrom.Day + " AND "
+                + " AND (DAY(ReadTime) >= " + dtFrom.Day + (dtFrom.Month == dtTo.Month ? " AND " : " OR ")
                 + "DAY(ReadTime) <= " + dtTo.Day + ")"
                 + "  ORDER BY Demand DESC";
 
@@ -785,17 +785,17 @@ namespace velleTo
             }
             else if (smapling == enumSamplingView.AvgFiveMinute)
             {
-                whereClause += " AND { fn MOD (ReadMinute,5)} = 0 OR ReadMinute = 0 )";
+                whereClause += " AND ({ fn MOD (ReadMinute,5)} = 0 OR ReadMinute = 0) )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
             else if (smapling == enumSamplingView.AvgFifteenMinute)
             {
-                whereClause += " AND ReadMinute = 0 OR { fn MOD (ReadMinute,15)} = 0  )";
+                whereClause += " AND (ReadMinute = 0 OR { fn MOD (ReadMinute,15)} = 0)  )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
             else if (smapling == enumSamplingView.AvgThirdtyMinute)
             {
-                whereClause += " AND ReadMinute = 0 OR ReadMinute = 30 )";
+                whereClause += " AND (ReadMinute = 0 OR ReadMinute = 30) )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }//AvgOneHour, AvgOneDay
             else if (smapling == enumSamplingView.AvgOneHour)
@@ -811,7 +811,7 @@ namespace velleTo
 
             query = "SELECT     MAX(R.ReadTime) AS ReadTime, meter.MeterID, meter.MeterName, AVG(R.U1) AS V1, AVG(R.U2) AS V2, AVG(R.U3) AS V3,"
                 + " AVG(R.I1) AS I1, AVG(R.I2) AS I2, AVG(R.I3) AS I3, AVG(R.U12) AS U12, AVG(R.U23)  AS U23, AVG(R.U31) AS U31, "
-                + "AVG(R.KW) AS KW, AVG(R.KW1) AS KW1, AVG(R.KW2) AS KW2, AVG(R.KW2) AS KW2, AVG(R.KVar) AS KVar, AVG(R.KVar1) AS KVar1, "
+                + "AVG(R.KW) AS KW, AVG(R.KW1) AS KW1, AVG(R.KW2) AS KW2, AVG(R.KW3) AS KW3, AVG(R.KVar) AS KVar, AVG(R.KVar1) AS KVar1, "
                 + "AVG(R.KVar2) AS KVar2, AVG(R.KVar3) AS KVar3 , AVG(R.PF) AS PF, AVG(R.PF1) AS PF1, AVG(R.PF2) AS PF2, AVG(R.PF3) AS PF3, "
                 + "MAX(R.KWh_Plus) AS MaxKwh, MIN(R.KwhBefore)  AS KwhBefore, MAX(R.KwhAfter) AS KwhAfter, SUM(R.KwhDiff) AS KwhDiff, AVG(R.VLL) AS VLL, "
                 + "AVG (R.NI) AS NI, AVG(R.F) AS F FROM  meter INNER JOIN  " + TableName + " R ON meter.MeterID = R.MeterID " + whereClause + " GROUP By"

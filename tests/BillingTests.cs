@@ -91,6 +91,11 @@ namespace velleTo.Tests
                 }));
                 Form message = Ui.WaitForForm(f => f.GetType().Name == "MessageBoxForm", 10);
                 Ui.On(message, () => message.Close());
+
+                // A cycle day past the month's end: the cycle ends on the month's last day.
+                Rates("BillingCycle", 31);
+                bill = View(window, true, "November", "2026");
+                Assert.Equal(new[] { "Pump" }, bill.Rows.Cast<DataRow>().Select(r => (string)r["MeterName"]));
             });
         }
 
@@ -119,8 +124,8 @@ namespace velleTo.Tests
                 Assert.Equal(40 * 2 + 90 * 10 + (60 - 90 * 0.6197m) * 1 + 40 * 0.5m + 100, totals["Normal"]);
                 // TOU: on peak 10 kWh and 80 kW, off peak 0 kWh and 30 kW, weekend and holiday 15 kWh and 90 kW.
                 Assert.Equal(10 * 4 + 0 * 1 + 15 * 2 + 80 * 20 + 30 * 5 + 90 * 3 + (60 - 90 * 0.6197m) * 2 + 25 * 0.5m + 50, totals["TOU"]);
-                // TOD: its demand queries keep only days between the cycle's first and last day of the month.
-                Assert.Equal(40 * 3 + 60 * 0.5m + 40 * 0.25m + 70, totals["TOD"]);
+                // TOD: on peak 80 kW, partial 90 kW less the on peak, off peak 30 kW; the PF allowance on the largest.
+                Assert.Equal(40 * 3 + 80 * 30 + (90 - 80) * 10 + 30 * 2 + (60 - 80 * 0.6197m) * 0.5m + 40 * 0.25m + 70, totals["TOD"]);
             });
         }
     }

@@ -88,5 +88,17 @@ namespace velleTo.Tests
                 }
             }
         }
+
+        [Fact]
+        public void The_historical_report_averages_each_phase()
+        {
+            Db.Reset();
+            int meterId = Db.AddMeter("Report 1", 30, 1, 1);
+            DateTime day = new DateTime(2026, 12, 5, 8, 0, 0);
+            foreach (int minute in new[] { 0, 7, 15 })
+                Db.Record(meterId, day.AddMinutes(minute), "ReadMinute, I1, KW1, KW2, KW3", minute, 1, 1, 2, 3 + minute);
+            DataTable report = new RecordsList().OpenHistoricalUnionReport(meterId, enumSamplingView.AvgFifteenMinute, day, day);
+            Assert.Equal(new[] { 3m, 18m }, report.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["KW3"])));
+        }
     }
 }
