@@ -278,6 +278,7 @@ namespace velleTo
 
         private void btnExport_Click(object sender, EventArgs e)
         {
+            StreamWriter m_StreamWriter = null;
             try
             {
                 SaveFileDialog m_SaveFileDialog = new SaveFileDialog();
@@ -290,7 +291,7 @@ namespace velleTo
                     Cursor.Current = Cursors.WaitCursor;
                     // Encoding.Unicode writes UTF-16 with a byte-order mark. Fields are separated
                     // by tabs even though the dialog offers a .csv extension.
-                    StreamWriter m_StreamWriter = new StreamWriter( m_SaveFileDialog.FileName, false, Encoding.Unicode);
+                    m_StreamWriter = new StreamWriter( m_SaveFileDialog.FileName, false, Encoding.Unicode);
 
                     // The very large limit makes openLastest return every logged event for the
                     // export.
@@ -349,6 +350,8 @@ namespace velleTo
             catch (Exception ex)
             {
                 Cursor.Current = Cursors.Default;
+                if (m_StreamWriter != null)
+                    m_StreamWriter.Close();
                 ErrorMgr.Handle(ex);
             }
             finally

@@ -430,6 +430,8 @@ namespace velleTo
             LineCtrl ctrl = (LineCtrl)btn.Parent;
             
             pnlList.Controls.Remove(ctrl);
+            // Disposed once its button's click is over.
+            BeginInvoke(new MethodInvoker(ctrl.Dispose));
             Graph grh = new Graph(ctrl.ProfileID, ctrl.MeterID, ctrl.ValueTypeID);
             
             string name = "";
@@ -459,6 +461,7 @@ namespace velleTo
             {
                 this.btnColor.BackColor = color.Color;
             }
+            color.Dispose();
         }
 
         /// <summary>
@@ -559,6 +562,8 @@ namespace velleTo
             catch (Exception ex)
             {
                 ErrorMgr.Handle(ex);
+                tool1.Enabled = true;
+                btnSearch.Enabled = true;
             }
             finally
             {
@@ -605,16 +610,16 @@ namespace velleTo
             // count first, as btnSearch_Click does.
             MeterID = MeterID.Substring(0, MeterID.Length - 1);
 
-            // The same DataTable instance is passed to both threads below. Both only read it.
             DataTable _tbl = this.ProcessReport();
 
-            // The graph and the table are built in parallel off the UI thread. The table thread
-            // re-enables btnSearch when it finishes.
-            Thread controlThreadGraph = new Thread(GraphDrawing);
-            controlThreadGraph.Start(_tbl);
+            // The graph is drawn on the UI thread, which owns the chart, once this click is over.
+            // The table is built off the UI thread from a copy of the readings, so the two never
+            // index the same DataTable at once. The table thread re-enables btnSearch when it
+            // finishes.
+            this.BeginInvoke(new Action<object>(GraphDrawing), _tbl);
 
             Thread controlThreadTable = new Thread(ProcessDataTable);
-            controlThreadTable.Start(_tbl);
+            controlThreadTable.Start(_tbl.Copy());
 
             #endregion
         }
@@ -831,6 +836,7 @@ namespace velleTo
                 }
                 else
                 {
+                    backBrush.Dispose();
                     backBrush = new SolidBrush(e.BackColor);
                     foreBrush = new SolidBrush(e.ForeColor);
                 }
@@ -851,6 +857,7 @@ namespace velleTo
                 }
                 else
                 {
+                    tabFont.Dispose();
                     backBrush.Dispose();
                     foreBrush.Dispose();
                 }
@@ -893,11 +900,12 @@ namespace velleTo
             {
                 // AxisChange needs a Graphics object. A 1×1 bitmap supplies one, so the scales are
                 // recomputed before GetImage renders the pane.
-                Bitmap bm = new Bitmap(1, 1);
+                using (Bitmap bm = new Bitmap(1, 1))
                 using (Graphics gr = Graphics.FromImage(bm))
                     zg1.GraphPane.AxisChange(gr);
 
-                zg1.GraphPane.GetImage().Save(pdlg.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                using (Image image = zg1.GraphPane.GetImage())
+                    image.Save(pdlg.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
 
             }
         }
@@ -982,12 +990,13 @@ namespace velleTo
         /// </summary>
         private void ExportToCSV(object pfilename)
         {
+            StreamWriter wr = null;
             try
             {
                 DataTable tbl = this._tbl;
                 string filename = (string)pfilename;
                 Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                StreamWriter wr = new StreamWriter(filename, false, System.Text.Encoding.UTF8);
+                wr = new StreamWriter(filename, false, System.Text.Encoding.UTF8);
                 DataView dv = new DataView(tbl);
                 dv.Sort = "ReadTime ASC";
                 string line = "";
@@ -1045,16 +1054,19 @@ namespace velleTo
             catch (Exception ex)
             {
                 Cursor.Current = System.Windows.Forms.Cursors.Default;
+                if (wr != null)
+                    wr.Close();
                 MessageBox.Show(ex.Message);
             }
         }
 
         private void ExportToCSV(DataTable tbl, string filename)
         {
+            StreamWriter wr = null;
             try
             {
                 Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                StreamWriter wr = new StreamWriter(filename, false, System.Text.Encoding.UTF8);
+                wr = new StreamWriter(filename, false, System.Text.Encoding.UTF8);
                 DataView dv = new DataView(tbl);
                 dv.Sort = "ReadTime ASC";
                 string line = "";
@@ -1104,6 +1116,8 @@ namespace velleTo
             catch (Exception ex)
             {
                 Cursor.Current = System.Windows.Forms.Cursors.Default;
+                if (wr != null)
+                    wr.Close();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -1148,10 +1162,11 @@ namespace velleTo
                 zg1.Invalidate();
                 RegistryMgr.SetRegistry("MCS_DRAVEVIO", "BGcolorHistorical", dlg.Color.ToArgb().ToString());
             }
+            dlg.Dispose();
         }
 
         /// <summary>
-        /// Runs on a worker thread. It adds one curve per entry in _lines, bound through a DataView
+        /// Runs on the UI thread. It adds one curve per entry in _lines, bound through a DataView
         /// filtered on that curve's meter, with X from ReadTime and Y from the mapping column.
         /// </summary>
         private void GraphDrawing(object oTbl)

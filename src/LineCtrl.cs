@@ -146,6 +146,7 @@ namespace velleTo
             {
                 this.btnColor.BackColor = ColorDia.Color;
             }
+            ColorDia.Dispose();
         }
 
         public int ProfileID

@@ -42,10 +42,9 @@ namespace velleTo
                 numMaxCurrent.Value = 500;
             else
                 numMaxCurrent.Value = CATConvert.ToDecimal(RegistryMgr.GetRegistry("MCS_ABB", "GaugeMaxCurrent"));
-            // Unlike volt and current, the kW fallback is 0, which leaves the kW gauges with a
-            // maximum of 0 and a major step of 0.
+            // The kW fallback is the kW gauges' own maximum of 100.
             if (CATConvert.ToDecimal(RegistryMgr.GetRegistry("MCS_ABB", "GaugeMaxKw")) == 0)
-                numMaxkW.Value = 0;
+                numMaxkW.Value = 100;
             else
                 numMaxkW.Value = CATConvert.ToDecimal(RegistryMgr.GetRegistry("MCS_ABB", "GaugeMaxKw"));
 
@@ -383,9 +382,11 @@ namespace velleTo
 			}
 			catch(Exception ex)
 			{
-				// The timer keeps running after an error, so a failure that does not clear shows a
-				// message box again on every tick.
+				// The timer waits while the message is shown, so a failure that does not clear
+				// shows one message at a time.
+				timer1.Stop();
 				MessageBox.Show(ex.Message);
+				timer1.Start();
 			}
 		}
 		#endregion
@@ -528,6 +529,7 @@ namespace velleTo
 					foreBrush = Brushes.White;
 				else 
 				{
+					backBrush.Dispose();
 					backBrush = new SolidBrush(e.BackColor);
 					foreBrush = new SolidBrush(e.ForeColor);
 				}
@@ -550,6 +552,7 @@ namespace velleTo
 				}
 				else
 				{
+					tabFont.Dispose();
 					backBrush.Dispose();
 					foreBrush.Dispose();
 				}

@@ -162,10 +162,13 @@ namespace velleTo
                 cboPowerMeter.DataSource = new MeterList().openAllActive();
                 cboPowerMeter.DisplayMember = "MeterName";
                 cboPowerMeter.ValueMember = "MeterID";
-                // Selecting index 0 throws if no meter is active. The value-type list is filled by
+                // Index 0 is selected only when a meter is active. The value-type list is filled by
                 // a direct call before the handler is attached, so it is built once and not twice.
-                cboPowerMeter.SelectedIndex = 0;
-                cboPowerMeter_SelectedIndexChanged(sender, e);
+                if (cboPowerMeter.Items.Count > 0)
+                {
+                    cboPowerMeter.SelectedIndex = 0;
+                    cboPowerMeter_SelectedIndexChanged(sender, e);
+                }
                 cboPowerMeter.SelectedIndexChanged += new EventHandler(cboPowerMeter_SelectedIndexChanged);
 
 
@@ -588,6 +591,8 @@ namespace velleTo
             // The row's control is removed before anything else. The curve name is rebuilt from
             // the database, so it has to match the name used when the row was added.
             pnlList.Controls.Remove(l);
+            // Disposed once its button's click is over.
+            BeginInvoke(new MethodInvoker(l.Dispose));
 
             Graph g = new Graph(l.ProfileID,l.MeterID,l.ValueTypeID);
             string curveName = string.Empty;
@@ -623,6 +628,7 @@ namespace velleTo
             {
                 btnColor.BackColor = cd.Color;
             }
+            cd.Dispose();
         }
 
         private void cboYMin_KeyPress(object sender, KeyPressEventArgs e)
@@ -708,15 +714,16 @@ namespace velleTo
             if (sd.ShowDialog() == DialogResult.OK)
             {
                 // Make a Bitmap.  Note the Resolution setting by using the current graphics context.
-                Bitmap bm = new Bitmap(1, 1);
                 // AxisChange is given a 1×1 bitmap's graphics, so the scale is laid out at screen
                 // resolution before the image is taken.
+                using (Bitmap bm = new Bitmap(1, 1))
                 using (Graphics gr = Graphics.FromImage(bm))
                 {
                     zg1.GraphPane.AxisChange(gr);
                 }
                 // Grab the bitmap and save it to a file
-                zg1.GraphPane.GetImage().Save(sd.FileName, ImageFormat.Jpeg);
+                using (Image image = zg1.GraphPane.GetImage())
+                    image.Save(sd.FileName, ImageFormat.Jpeg);
             }
         }
 
@@ -776,6 +783,7 @@ namespace velleTo
                 RegistryMgr.SetRegistry("MCS_DRAVEVIO", "BGcolorTrend", diaColor.Color.ToArgb().ToString());
                 
             }
+            diaColor.Dispose();
         }
         #endregion
 
