@@ -127,6 +127,10 @@ namespace velleTo.Tests
                 // TOD: on peak 80 kW, partial 90 kW less the on peak, off peak 30 kW; the PF allowance on the largest.
                 Assert.Equal(40 * 3 + 80 * 30 + (90 - 80) * 10 + 30 * 2 + (60 - 80 * 0.6197m) * 0.5m + 40 * 0.25m + 70, totals["TOD"]);
             });
+            // Holidays count by date: one on 7 November leaves 7 December a working day.
+            new Holiday { HolidayDate = new DateTime(2026, 11, 7), HolidayDesc = "Holiday" }.add();
+            DateTime demandTime = DateTime.MinValue;
+            Assert.Equal(80m, RecordsList.TOUDemandOnPeak(1, new DateTime(2026, 11, 1), new DateTime(2026, 12, 15, 23, 59, 59), ref demandTime));
         }
     }
 }

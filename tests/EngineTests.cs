@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using ITCAT.CATCommon;
 using Xunit;
@@ -107,6 +108,18 @@ namespace velleTo.Tests
             {
                 CultureInfo.CurrentCulture = culture;
             }
+        }
+
+        [Fact]
+        public void A_meter_with_several_live_rows_has_records_and_the_archive_list_leaves_out_the_live_table()
+        {
+            Db.Reset();
+            int meterId = Db.AddMeter("Rows 1", 30, 1, 1);
+            new Records { MeterID = meterId, RecordTick = "1" }.add();
+            new Records { MeterID = meterId, RecordTick = "2" }.add();
+            Db.Record(meterId, new DateTime(2026, 11, 20), "KW", 1);
+            Assert.True(new Records().IsExists(meterId));
+            Assert.Equal(new[] { "record_202611" }, Records.GetTableExists().Rows.Cast<DataRow>().Select(r => (string)r[0]));
         }
 
         [Theory]
