@@ -1276,7 +1276,7 @@ namespace velleTo
                             // chained with UNION under a single INSERT, so one statement inserts
                             // many rows.
                             sql += " SELECT " + DbMgr.formatDbDateTime(CATConvert.ToDateTime(row["ReadTime"])) + ", " + DbMgr.formatDbString(grh.valueType.ValueTypeMapping + "_" + grh.MeterID) + ", "
-                                + DbMgr.convertDecimal(row[grh.valueType.ValueTypeMapping]);
+                                + DbMgr.formatDbDecimal(DbMgr.convertDecimal(row[grh.valueType.ValueTypeMapping]));
                             b = false;
                             count++;
                             // The check runs after the increment, so a batch is flushed once it

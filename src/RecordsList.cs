@@ -165,8 +165,8 @@ namespace velleTo
             DateTime End = new DateTime(CATConvert.ToInt(pYear), CATConvert.ToInt(pMonth), Math.Min(BillingCycleDay, DateTime.DaysInMonth(CATConvert.ToInt(pYear), CATConvert.ToInt(pMonth))), 23, 59, 59);
             TableName = GetTableName(Start, End);
             Query  = "SELECT       a.MeterID, a.MeterName, a.MeterNo, a.MeterSerial, a.MeterDesc, a.BillingType,";
-            Query += " MIN(b.KWh_Plus) AS kWhBefore, MAX(b.KWh_Plus) AS kWhAfter, MAX(b.KWh_Plus)  - MIN(b.KWh_Plus) AS KwhDiff, " + pRate.ToString() + " AS Rate,";
-            Query += " (MAX(b.KWh_Plus) - MIN(b.KWh_Plus)) * " + pRate.ToString() + " AS Total "; 
+            Query += " MIN(b.KWh_Plus) AS kWhBefore, MAX(b.KWh_Plus) AS kWhAfter, MAX(b.KWh_Plus)  - MIN(b.KWh_Plus) AS KwhDiff, " + DbMgr.formatDbDecimal(pRate) + " AS Rate,";
+            Query += " (MAX(b.KWh_Plus) - MIN(b.KWh_Plus)) * " + DbMgr.formatDbDecimal(pRate) + " AS Total "; 
             Query += " FROM            (" + TableName + ") AS b INNER JOIN  meter AS a ON b.MeterID = a.MeterID ";
             Query += " WHERE "
                   +  "a.IsActive = 'Y' AND ";

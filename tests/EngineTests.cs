@@ -83,6 +83,7 @@ namespace velleTo.Tests
             Records rec = new Records { MeterID = meterId, RecordTick = "1" };
             rec.add();
             Meter meter = new Meter(meterId);
+            Db.Record(meterId, new DateTime(2026, 12, 5), "KWh_Plus", 10);
             CultureInfo culture = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             try
@@ -103,6 +104,7 @@ namespace velleTo.Tests
                             Db.Scalar("SELECT U1 FROM records"), Db.Scalar("SELECT KWh_Plus FROM records") });
                     }
                 }
+                Assert.Equal(1.5m, Convert.ToDecimal(new RecordsList().openBilling("12", "2026", 1.5m, 15).Rows[0]["Rate"]));
             }
             finally
             {
