@@ -118,8 +118,9 @@ namespace velleTo
                     // cycle ends on its last day. The cycle must be at least 1, or the DateTime
                     // constructor throws.
                     StartDate = new DateTime(ITCAT.CATCommon.CATConvert.ToInt(cboYear.Text), cboMonth.SelectedIndex + 1, 1, 0, 0, 0).AddMonths(-1);
-                    StartDate = StartDate.AddDays(Math.Min(ITCAT.CATCommon.CATConvert.ToInt(ITCAT.CATCommon.RegistryMgr.GetRegistry("MCS_ABB", "BillingCycle")), DateTime.DaysInMonth(StartDate.Year, StartDate.Month)));
-                    EndDate = new DateTime(ITCAT.CATCommon.CATConvert.ToInt(cboYear.Text), cboMonth.SelectedIndex + 1, Math.Min(ITCAT.CATCommon.CATConvert.ToInt(ITCAT.CATCommon.RegistryMgr.GetRegistry("MCS_ABB", "BillingCycle")), DateTime.DaysInMonth(ITCAT.CATCommon.CATConvert.ToInt(cboYear.Text), cboMonth.SelectedIndex + 1)), 23, 59, 59);
+                    int cycle = ITCAT.CATCommon.CATConvert.ToInt(ITCAT.CATCommon.RegistryMgr.GetRegistry("MCS_ABB", "BillingCycle"));
+                    StartDate = StartDate.AddDays(Math.Min(cycle, DateTime.DaysInMonth(StartDate.Year, StartDate.Month)));
+                    EndDate = new DateTime(ITCAT.CATCommon.CATConvert.ToInt(cboYear.Text), cboMonth.SelectedIndex + 1, Math.Min(cycle, DateTime.DaysInMonth(ITCAT.CATCommon.CATConvert.ToInt(cboYear.Text), cboMonth.SelectedIndex + 1)), 23, 59, 59);
                     foreach (DataRow dr in dt.Rows)
                     {
                         dr.BeginEdit();
