@@ -67,7 +67,7 @@ namespace velleTo
 			DataTable m_dt;
 			ListViewItem m_lstItem;
 
-			m_dt = new TranslogList().openLastest(30);
+			m_dt = new TranslogList().openLatest(30);
 			lstAlarm.Items.Clear();
 			foreach (DataRow myRow in m_dt.Rows)
 			{
@@ -293,9 +293,9 @@ namespace velleTo
                     // by tabs even though the dialog offers a .csv extension.
                     m_StreamWriter = new StreamWriter( m_SaveFileDialog.FileName, false, Encoding.Unicode);
 
-                    // The very large limit makes openLastest return every logged event for the
+                    // The very large limit makes openLatest return every logged event for the
                     // export.
-                    m_dt = new TranslogList().openLastest(999999999);
+                    m_dt = new TranslogList().openLatest(999999999);
                     m_StreamWriter.Write("Date Time");
                     m_StreamWriter.Write("\t");
                     m_StreamWriter.Write("Meter");

@@ -60,8 +60,8 @@ namespace velleTo
         /// <returns>Return a DataTable that holds the result</returns>
         public DataTable open()
         {
-            string sPQL = "SELECT *  FROM alarm ORDER BY AlarmID ";
-            _Tbl = DbMgr.exeQuery(sPQL);
+            string sql = "SELECT *  FROM alarm ORDER BY AlarmID ";
+            _Tbl = DbMgr.exeQuery(sql);
             return _Tbl;
         }
 
@@ -71,8 +71,8 @@ namespace velleTo
         /// <returns>Return a DataTable that holds the result</returns>    
         public DataTable open(Connection pConn)
         {
-            string sPQL = "SELECT *  FROM alarm ORDER BY AlarmID ";
-            _Tbl = pConn.exeQuery(sPQL);
+            string sql = "SELECT *  FROM alarm ORDER BY AlarmID ";
+            _Tbl = pConn.exeQuery(sql);
             return _Tbl;
         }
 
@@ -83,8 +83,8 @@ namespace velleTo
         /// <returns >Return a DataTable that holds the result</returns>
         public DataTable open(string pSortBy)
         {
-            string sPQL = "SELECT *  FROM alarm ORDER BY " + pSortBy;
-            _Tbl = DbMgr.exeQuery(sPQL);
+            string sql = "SELECT *  FROM alarm ORDER BY " + pSortBy;
+            _Tbl = DbMgr.exeQuery(sql);
             return _Tbl;
         }
 
@@ -95,8 +95,8 @@ namespace velleTo
         /// <returns >Return a DataTable that holds the result</returns>
         public DataTable open(string pSortBy, Connection pConn)
         {
-            string sPQL = "SELECT *  FROM alarm ORDER BY " + pSortBy;
-            _Tbl = pConn.exeQuery(sPQL);
+            string sql = "SELECT *  FROM alarm ORDER BY " + pSortBy;
+            _Tbl = pConn.exeQuery(sql);
             return _Tbl;
         }
 
@@ -114,7 +114,7 @@ namespace velleTo
         /// <returns >Return a DataTable that holds the result</returns>
         public DataTable open(string pSearchBy, string pCriteria)
         {
-            string sPQL;
+            string sql;
             string sSearch = "";
 
             //--Formulate complete search string if needed ------
@@ -124,11 +124,11 @@ namespace velleTo
             }
 
             //--- Formulate db query string ------
-            sPQL = "SELECT *  FROM alarm" +
+            sql = "SELECT *  FROM alarm" +
                                 sSearch;
 
             //--- Open data set ------
-            _Tbl = DbMgr.exeQuery(sPQL);
+            _Tbl = DbMgr.exeQuery(sql);
             return _Tbl;
         }
 
@@ -140,7 +140,7 @@ namespace velleTo
         /// <returns >Return a DataTable that holds the result</returns>
         public DataTable open(string pSearchBy, string pCriteria, Connection pConn)
         {
-            string sPQL;
+            string sql;
             string sSearch = "";
 
             //--Formulate complete search string if needed ------
@@ -150,11 +150,11 @@ namespace velleTo
             }
 
             //--- Formulate db query string ------
-            sPQL = "SELECT *  FROM alarm" +
+            sql = "SELECT *  FROM alarm" +
                                 sSearch;
 
             //--- Open data set ------
-            _Tbl = pConn.exeQuery(sPQL);
+            _Tbl = pConn.exeQuery(sql);
             return _Tbl;
         }
 
@@ -173,7 +173,7 @@ namespace velleTo
         /// <returns >Return a DataTable that holds the result</returns>
         public DataTable open(string pSearchBy, string pCriteria, string pSortBy)
         {
-            string sPQL;
+            string sql;
             string sSearch = "";
 
             //--Formulate complete search string if needed ------
@@ -183,12 +183,12 @@ namespace velleTo
             }
 
             //--- Formulate db query string ------
-            sPQL = "SELECT *  FROM alarm" +
+            sql = "SELECT *  FROM alarm" +
                                  sSearch + " ORDER BY " + pSortBy;
 
 
             //--- Open data set ------
-            _Tbl = DbMgr.exeQuery(sPQL);
+            _Tbl = DbMgr.exeQuery(sql);
 
             return _Tbl;
         }
@@ -202,7 +202,7 @@ namespace velleTo
         /// <returns >Return a DataTable that holds the result</returns>
         public DataTable open(string pSearchBy, string pCriteria, string pSortBy, Connection pConn)
         {
-            string sPQL;
+            string sql;
             string sSearch = "";
 
             //--Formulate complete search string if needed ------
@@ -212,12 +212,12 @@ namespace velleTo
             }
 
             //--- Formulate db query string ------
-            sPQL = "SELECT *  FROM alarm" +
+            sql = "SELECT *  FROM alarm" +
                                  sSearch + " ORDER BY " + pSortBy;
 
 
             //--- Open data set ------
-            _Tbl = pConn.exeQuery(sPQL);
+            _Tbl = pConn.exeQuery(sql);
 
             return _Tbl;
         }
@@ -228,22 +228,22 @@ namespace velleTo
         /// <summary>
         /// Return a list of all data records in Alarm as a DataTable for combo box to use
         /// </summary>
-        /// <param name="pTextFiled">The database table filed used for UI display</param>
-        /// <param name="pValueFiled">The database table filed used for application code</param>
+        /// <param name="pTextField">The database table filed used for UI display</param>
+        /// <param name="pValueField">The database table filed used for application code</param>
         /// <param name="pAllText">The text display in the combo box for "ALL"</param>
         /// <returns>Return a DataTable containes a list of all data records in Alarm</returns>
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled, string pAllText)
+        public static DataTable openForCbo(string pTextField, string pValueField, string pAllText)
         {
-            string sPQL;
+            string sql;
             DataTable tbl;
 
-            sPQL = "SELECT " + pTextFiled + ", " + pValueFiled +
-                   " FROM alarm ORDER BY " + pTextFiled;
+            sql = "SELECT " + pTextField + ", " + pValueField +
+                   " FROM alarm ORDER BY " + pTextField;
 
-            tbl = DbMgr.exeQuery(sPQL);
+            tbl = DbMgr.exeQuery(sql);
             DataRow row = tbl.NewRow();
-            row[pValueFiled] = 0;
-            row[pTextFiled] = pAllText + "...";
+            row[pValueField] = 0;
+            row[pTextField] = pAllText + "...";
 
             tbl.Rows.InsertAt(row, 0);
             return tbl;
@@ -252,18 +252,18 @@ namespace velleTo
         /// <summary>
         /// Return a list of all data records in Alarm as a DataTable for combo box to use
         /// </summary>
-        /// <param name="pTextFiled">The database table filed used for UI display</param>
-        /// <param name="pValueFiled">The database table filed used for application code</param>
+        /// <param name="pTextField">The database table filed used for UI display</param>
+        /// <param name="pValueField">The database table filed used for application code</param>
         /// <returns>Return a DataTable containes a list of all data records in Alarm</returns>
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled)
+        public static DataTable openForCbo(string pTextField, string pValueField)
         {
-            string sPQL;
+            string sql;
             DataTable tbl;
 
-            sPQL = "SELECT " + pTextFiled + ", " + pValueFiled +
-                   " FROM alarm ORDER BY " + pTextFiled;
+            sql = "SELECT " + pTextField + ", " + pValueField +
+                   " FROM alarm ORDER BY " + pTextField;
 
-            tbl = DbMgr.exeQuery(sPQL);
+            tbl = DbMgr.exeQuery(sql);
 
             return tbl;
         }
@@ -305,11 +305,11 @@ namespace velleTo
         /// <returns >Return a DataTable that holds the result</returns>
         public DataTable openAll()
         {
-            string sPQL = "SELECT alarm.*,Meter.MeterName,value_type.ValuetypeName " +
+            string sql = "SELECT alarm.*,Meter.MeterName,value_type.ValuetypeName " +
                           " FROM alarm,Meter,value_type" +
                           " WHERE  alarm.MeterID = Meter.MeterID  And alarm.ValueTypeID = value_type.ValueTypeID " +
                           " ORDER BY alarm.AlarmID ";
-            _Tbl = DbMgr.exeQuery(sPQL);
+            _Tbl = DbMgr.exeQuery(sql);
             return _Tbl;
         }
 

@@ -198,29 +198,29 @@ namespace velleTo
 			return _Tbl ;
 		}
 
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled, string pAllText)
+        public static DataTable openForCbo(string pTextField, string pValueField, string pAllText)
         {
-            string strSql = @"SELECT " + pTextFiled + ", " + pValueFiled +
+            string strSql = @"SELECT " + pTextField + ", " + pValueField +
                 " FROM graph " +
-                " ORDER BY " + pTextFiled;
+                " ORDER BY " + pTextField;
 
             DataTable objDT = DbMgr.exeQuery(strSql);
 
             DataRow objDW = objDT.NewRow();
             {
-                objDW[pValueFiled] = 0;
-                objDW[pTextFiled] = pAllText + "...";
+                objDW[pValueField] = 0;
+                objDW[pTextField] = pAllText + "...";
 
                 objDT.Rows.InsertAt(objDW,0);
             }
             return objDT;
         }
 
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled)
+        public static DataTable openForCbo(string pTextField, string pValueField)
         {
-            string strSql = @"SELECT " + pTextFiled + ", " + pValueFiled +
+            string strSql = @"SELECT " + pTextField + ", " + pValueField +
                 " FROM graph " +
-                " ORDER BY " + pTextFiled;
+                " ORDER BY " + pTextField;
 
             DataTable objDT = DbMgr.exeQuery(strSql);
 

@@ -965,7 +965,7 @@ namespace velleTo
 
             // cboSampling.SelectedIndex is passed as the sampling mode. Its order must match the
             // items "1 min." through "1 week.".
-            DataTable tbl = new RecordsList().openHisotryUnion(dtpFrom.Value, dtpTo.Value, cboSampling.SelectedIndex, MeterID, ValueTypeID, groupCol);
+            DataTable tbl = new RecordsList().openHistoryUnion(dtpFrom.Value, dtpTo.Value, cboSampling.SelectedIndex, MeterID, ValueTypeID, groupCol);
 
             return tbl;
         }
@@ -1138,8 +1138,8 @@ namespace velleTo
                 }
             }
             ToolStripMenuItem mnuColor = new ToolStripMenuItem();
-            mnuColor.Name = "backgroud_color";
-            mnuColor.Tag = "backgroud_color";
+            mnuColor.Name = "background_color";
+            mnuColor.Tag = "background_color";
             mnuColor.Text = "Change Background color";
             mnuColor.Click += new System.EventHandler(this.ChangeBackGroundColor);
             menuStrip.Items.Add(mnuColor);

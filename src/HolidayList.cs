@@ -125,20 +125,20 @@ namespace velleTo
             return this._Tbl;
         }
 
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled, string pAllText)
+        public static DataTable openForCbo(string pTextField, string pValueField, string pAllText)
         {
-            string sql = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM holiday ORDER BY " + pTextFiled;
+            string sql = "SELECT " + pTextField + ", " + pValueField + " FROM holiday ORDER BY " + pTextField;
             DataTable table = DbMgr.exeQuery(sql);
             DataRow row = table.NewRow();
-            row[pValueFiled] = 0;
-            row[pTextFiled] = pAllText + "...";
+            row[pValueField] = 0;
+            row[pTextField] = pAllText + "...";
             table.Rows.InsertAt(row, 0);
             return table;
         }
 
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled)
+        public static DataTable openForCbo(string pTextField, string pValueField)
         {
-            string sql = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM holiday ORDER BY " + pTextFiled;
+            string sql = "SELECT " + pTextField + ", " + pValueField + " FROM holiday ORDER BY " + pTextField;
             return DbMgr.exeQuery(sql);
         }
     }

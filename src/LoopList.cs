@@ -88,20 +88,20 @@ namespace velleTo
             return this._Tbl;
         }
 
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled, string pAllText)
+        public static DataTable openForCbo(string pTextField, string pValueField, string pAllText)
         {
-            string sql = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM loop ORDER BY " + pTextFiled;
+            string sql = "SELECT " + pTextField + ", " + pValueField + " FROM loop ORDER BY " + pTextField;
             DataTable Tbl = DbMgr.exeQuery(sql);
             DataRow NewRow = Tbl.NewRow();
-            NewRow[pValueFiled] = 0;
-            NewRow[pTextFiled] = pAllText + "...";
+            NewRow[pValueField] = 0;
+            NewRow[pTextField] = pAllText + "...";
             Tbl.Rows.InsertAt(NewRow, 0);
             return Tbl;
         }
 
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled)
+        public static DataTable openForCbo(string pTextField, string pValueField)
         {
-            string sql = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM loop ORDER BY " + pTextFiled;
+            string sql = "SELECT " + pTextField + ", " + pValueField + " FROM loop ORDER BY " + pTextField;
             return DbMgr.exeQuery(sql);
         }
 

@@ -149,18 +149,18 @@ namespace velleTo
         /// <summary>
         /// Used for select table for comboBox. First Row => TextField = All..., ValueField = 0
         /// </summary>
-        /// <param name="pTextFiled"></param>
-        /// <param name="pValueFiled"></param>
+        /// <param name="pTextField"></param>
+        /// <param name="pValueField"></param>
         /// <param name="pAllText"></param>
         /// <returns></returns>
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled, string pAllText)
+        public static DataTable openForCbo(string pTextField, string pValueField, string pAllText)
         {
-            string sSql = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM meter_type " +
-                "ORDER BY " + pTextFiled;
+            string sSql = "SELECT " + pTextField + ", " + pValueField + " FROM meter_type " +
+                "ORDER BY " + pTextField;
             DataTable oTbl = DbMgr.exeQuery(sSql);
             DataRow drow = oTbl.NewRow();
-            drow[pValueFiled] = 0;
-            drow[pTextFiled] = pAllText + "...";
+            drow[pValueField] = 0;
+            drow[pTextField] = pAllText + "...";
             oTbl.Rows.InsertAt(drow, 0);
             return oTbl;
         }
@@ -168,13 +168,13 @@ namespace velleTo
         /// <summary>
         /// Used for select table for comboBox.
         /// </summary>
-        /// <param name="pTextFiled"></param>
-        /// <param name="pValueFiled"></param>
+        /// <param name="pTextField"></param>
+        /// <param name="pValueField"></param>
         /// <returns></returns>
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled)
+        public static DataTable openForCbo(string pTextField, string pValueField)
         {
-            string sSql = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM meter_type " +
-                "ORDER BY " + pTextFiled;
+            string sSql = "SELECT " + pTextField + ", " + pValueField + " FROM meter_type " +
+                "ORDER BY " + pTextField;
             DataTable oTbl = DbMgr.exeQuery(sSql);
 
             return oTbl;

@@ -128,19 +128,19 @@ namespace velleTo
         /// Adds a leading "all" entry with value 0 at position 0, e.g. pAllText "All" shows as
         /// "All..." above the sorted rows.
         /// </summary>
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled, string pAllText)
+        public static DataTable openForCbo(string pTextField, string pValueField, string pAllText)
         {
-            string strSQL = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM read_seq ORDER BY " + pTextFiled;
+            string strSQL = "SELECT " + pTextField + ", " + pValueField + " FROM read_seq ORDER BY " + pTextField;
             DataTable tbl = DbMgr.exeQuery(strSQL);
             DataRow dr = tbl.NewRow();
-            dr[pValueFiled] = 0;
-            dr[pTextFiled] = pAllText + "...";
+            dr[pValueField] = 0;
+            dr[pTextField] = pAllText + "...";
             tbl.Rows.InsertAt(dr, 0);
             return tbl;
         }
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled)
+        public static DataTable openForCbo(string pTextField, string pValueField)
         {
-            string strSQL = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM read_seq ORDER BY " + pTextFiled;
+            string strSQL = "SELECT " + pTextField + ", " + pValueField + " FROM read_seq ORDER BY " + pTextField;
             DataTable tbl = DbMgr.exeQuery(strSQL);
             return tbl;
         }

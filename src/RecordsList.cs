@@ -117,19 +117,19 @@ namespace velleTo
             return _Tbl;
         }
 
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled, string pAllText)
+        public static DataTable openForCbo(string pTextField, string pValueField, string pAllText)
         {
-            string query = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM records ORDER BY " + pTextFiled;
+            string query = "SELECT " + pTextField + ", " + pValueField + " FROM records ORDER BY " + pTextField;
             DataTable dTbl = DbMgr.exeQuery(query); 
             DataRow dRow = dTbl.NewRow();            
-            dRow[pValueFiled] = 0;
-            dRow[pTextFiled] = pAllText + "...";
+            dRow[pValueField] = 0;
+            dRow[pTextField] = pAllText + "...";
             dTbl.Rows.InsertAt(dRow,0);
             return dTbl; 
         }
-        public static DataTable openForCbo(string pTextFiled, string pValueFiled)
+        public static DataTable openForCbo(string pTextField, string pValueField)
         {
-            string query = "SELECT " + pTextFiled + ", " + pValueFiled + " FROM records ORDER BY " + pTextFiled;
+            string query = "SELECT " + pTextField + ", " + pValueField + " FROM records ORDER BY " + pTextField;
             DataTable dTbl = DbMgr.exeQuery(query);             
             return dTbl;
         }
@@ -186,7 +186,7 @@ namespace velleTo
             return _Tbl;
         }
 
-        public DataTable openHisotryUnion(DateTime from, DateTime to, int GroupType, string pMeterGroup, string column, string column2)
+        public DataTable openHistoryUnion(DateTime from, DateTime to, int GroupType, string pMeterGroup, string column, string column2)
         {
             string ColName = "meter.MeterID, meter.MeterName";
             string Query;
@@ -239,7 +239,7 @@ namespace velleTo
             return _Tbl;
         }
 
-        public DataTable OpenHistoricalUnionReport(int MeterID, enumSamplingView smapling, DateTime from, DateTime to)
+        public DataTable OpenHistoricalUnionReport(int MeterID, enumSamplingView sampling, DateTime from, DateTime to)
         {
             string query;
             string select = "";
@@ -250,32 +250,32 @@ namespace velleTo
             whereClause = " WHERE R.KwhDiff >=0 AND ( meter.MeterID = " + MeterID.ToString() + " AND ReadTime between " + DbMgr.formatDbDateTime(from) + " and " + DbMgr.formatDbDateTime(to) + " AND R.I1 IS NOT NULL";
             having = " MAX(R.ReadTime)  between " + DbMgr.formatDbDateTime(from) + " and " + DbMgr.formatDbDateTime(to);
             string TableName = GetTableName(from, to);
-            if (smapling == enumSamplingView.Historical)
+            if (sampling == enumSamplingView.Historical)
             {
                   whereClause += " )";
                   select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
-            else if (smapling == enumSamplingView.AvgFiveMinute)
+            else if (sampling == enumSamplingView.AvgFiveMinute)
             {
                 whereClause += " AND ({ fn MOD (ReadMinute,5)} = 0 OR ReadMinute = 0) )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
-            else if (smapling == enumSamplingView.AvgFifteenMinute)
+            else if (sampling == enumSamplingView.AvgFifteenMinute)
             {
                 whereClause += " AND (ReadMinute = 0 OR { fn MOD (ReadMinute,15)} = 0)  )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
-            else if (smapling == enumSamplingView.AvgThirdtyMinute)
+            else if (sampling == enumSamplingView.AvgThirtyMinute)
             {
                 whereClause += " AND (ReadMinute = 0 OR ReadMinute = 30) )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }//AvgOneHour, AvgOneDay
-            else if (smapling == enumSamplingView.AvgOneHour)
+            else if (sampling == enumSamplingView.AvgOneHour)
             {
                 whereClause += "  )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} ";
             }
-            else if (smapling == enumSamplingView.AvgOneDay)
+            else if (sampling == enumSamplingView.AvgOneDay)
             {
                 whereClause += "  )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay";
@@ -343,7 +343,7 @@ namespace velleTo
             return _Tbl;
         }
 
-        public DataTable openHistorical(int MeterID,enumSamplingView smapling, DateTime FromDate, DateTime ToDate)
+        public DataTable openHistorical(int MeterID,enumSamplingView sampling, DateTime FromDate, DateTime ToDate)
         {            
             string query;   
             string select = "";
@@ -353,32 +353,32 @@ namespace velleTo
             whereClause = " WHERE R.KwhDiff >=0 AND ( meter.MeterID = " + MeterID.ToString() + " AND ReadTime between " + DbMgr.formatDbDateTime(FromDate) + " and " + DbMgr.formatDbDateTime(ToDate) + " AND R.I1 IS NOT NULL";
             having = " MAX(R.ReadTime)  between " + DbMgr.formatDbDateTime(FromDate) + " and " + DbMgr.formatDbDateTime(ToDate);            
 
-            if (smapling == enumSamplingView.Historical)
+            if (sampling == enumSamplingView.Historical)
             {   
                 whereClause += " )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
-            else if (smapling == enumSamplingView.AvgFiveMinute)
+            else if (sampling == enumSamplingView.AvgFiveMinute)
             {
                 whereClause += " AND ({ fn MOD (ReadMinute,5)} = 0 OR ReadMinute = 0) )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
-            else if (smapling == enumSamplingView.AvgFifteenMinute)
+            else if (sampling == enumSamplingView.AvgFifteenMinute)
             {
                 whereClause += " AND (ReadMinute = 0 OR { fn MOD (ReadMinute,15)} = 0)  )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
-            else if (smapling == enumSamplingView.AvgThirdtyMinute)
+            else if (sampling == enumSamplingView.AvgThirtyMinute)
             {
                 whereClause += " AND (ReadMinute = 0 OR ReadMinute = 30) )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }//AvgOneHour, AvgOneDay
-            else if (smapling == enumSamplingView.AvgOneHour)
+            else if (sampling == enumSamplingView.AvgOneHour)
             {
                 whereClause += "  )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} ";
             }
-            else if (smapling == enumSamplingView.AvgOneDay)
+            else if (sampling == enumSamplingView.AvgOneDay)
             {
                 whereClause += "  )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay";
@@ -395,39 +395,39 @@ namespace velleTo
             return _Tbl;
         }
 
-        public DataTable openHistoricalScehma(enumSamplingView smapling)
+        public DataTable openHistoricalSchema(enumSamplingView sampling)
         {
             string query;
             string select = "";
             string whereClause = "";
             string TableName = "records";
             whereClause = " WHERE  1=0";
-            if (smapling == enumSamplingView.Historical)
+            if (sampling == enumSamplingView.Historical)
             {
                 whereClause += " ";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
-            else if (smapling == enumSamplingView.AvgFiveMinute)
+            else if (sampling == enumSamplingView.AvgFiveMinute)
             {
                 whereClause += " AND ({ fn MOD (ReadMinute,5) } = 0 OR ReadMinute = 0) ";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
-            else if (smapling == enumSamplingView.AvgFifteenMinute)
+            else if (sampling == enumSamplingView.AvgFifteenMinute)
             {
                 whereClause += " AND (ReadMinute = 0 OR ReadMinute = 15 OR ReadMinute = 30 OR ReadMinute = 45)";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
-            else if (smapling == enumSamplingView.AvgThirdtyMinute)
+            else if (sampling == enumSamplingView.AvgThirtyMinute)
             {
                 whereClause += " AND (ReadMinute = 0 OR ReadMinute = 30) ";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }//AvgOneHour, AvgOneDay
-            else if (smapling == enumSamplingView.AvgOneHour)
+            else if (sampling == enumSamplingView.AvgOneHour)
             {
                 whereClause += "  ";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} ";
             }
-            else if (smapling == enumSamplingView.AvgOneDay)
+            else if (sampling == enumSamplingView.AvgOneDay)
             {
                 whereClause += "  ";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay ";
@@ -768,7 +768,7 @@ namespace velleTo
             }
         }
 
-        public DataTable openHistoricalZenneTia(int MeterID, enumSamplingView smapling, DateTime FromDate, DateTime ToDate)
+        public DataTable openHistoricalZenneTia(int MeterID, enumSamplingView sampling, DateTime FromDate, DateTime ToDate)
         {
             string query;
             string select = "";
@@ -778,32 +778,32 @@ namespace velleTo
             whereClause = " WHERE  ( meter.MeterID = " + MeterID.ToString() + " AND ReadTime between " + DbMgr.formatDbDateTime(FromDate) + " and " + DbMgr.formatDbDateTime(ToDate);
             having = " MAX(R.ReadTime)  between " + DbMgr.formatDbDateTime(FromDate) + " and " + DbMgr.formatDbDateTime(ToDate);
 
-            if (smapling == enumSamplingView.Historical)
+            if (sampling == enumSamplingView.Historical)
             {
                 whereClause += " )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
-            else if (smapling == enumSamplingView.AvgFiveMinute)
+            else if (sampling == enumSamplingView.AvgFiveMinute)
             {
                 whereClause += " AND ({ fn MOD (ReadMinute,5)} = 0 OR ReadMinute = 0) )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
-            else if (smapling == enumSamplingView.AvgFifteenMinute)
+            else if (sampling == enumSamplingView.AvgFifteenMinute)
             {
                 whereClause += " AND (ReadMinute = 0 OR { fn MOD (ReadMinute,15)} = 0)  )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }
-            else if (smapling == enumSamplingView.AvgThirdtyMinute)
+            else if (sampling == enumSamplingView.AvgThirtyMinute)
             {
                 whereClause += " AND (ReadMinute = 0 OR ReadMinute = 30) )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} , R.ReadMinute ";
             }//AvgOneHour, AvgOneDay
-            else if (smapling == enumSamplingView.AvgOneHour)
+            else if (sampling == enumSamplingView.AvgOneHour)
             {
                 whereClause += "  )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay,  { fn HOUR(R.ReadTime)} ";
             }
-            else if (smapling == enumSamplingView.AvgOneDay)
+            else if (sampling == enumSamplingView.AvgOneDay)
             {
                 whereClause += "  )";
                 select = "  meter.MeterID, meter.MeterName, R.ReadYear, R.ReadMonth, R.ReadDay";

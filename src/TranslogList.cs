@@ -25,7 +25,7 @@ namespace velleTo
         /// <summary>
         /// The newest pCount events, newest first.
         /// </summary>
-        public DataTable openLastest(int pCount)
+        public DataTable openLatest(int pCount)
         {
             _Tbl = DbMgr.exeQuery(SelectEvents + "ORDER BY translog.TranslogID DESC LIMIT @p0", pCount);
             return _Tbl;

@@ -759,8 +759,8 @@ namespace velleTo
 
             {
                 ToolStripMenuItem bg_color = new ToolStripMenuItem();
-                bg_color.Name = "backgroud_color";
-                bg_color.Tag = "backgroud_color";
+                bg_color.Name = "background_color";
+                bg_color.Tag = "background_color";
                 bg_color.Text = "Change Background color";
                 bg_color.Click += new EventHandler(ChangeBackGroundColor);
                 menuStrip.Items.Add(bg_color);

@@ -23,7 +23,7 @@ namespace velleTo
 		/// <summary>
 		/// 3
 		/// </summary>
-		AvgThirdtyMinute = 3,
+		AvgThirtyMinute = 3,
 
 		/// <summary>
 		/// 4

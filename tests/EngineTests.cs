@@ -62,7 +62,7 @@ namespace velleTo.Tests
                 Db.Record(meterId, d, "ReadMinute, KW", d.Minute, d.Day);
             }
 
-            DataTable t = new RecordsList().openHisotryUnion(new DateTime(2026, 10, 25), new DateTime(2026, 12, 10), 1, meterId.ToString(), "", ", KW");
+            DataTable t = new RecordsList().openHistoryUnion(new DateTime(2026, 10, 25), new DateTime(2026, 12, 10), 1, meterId.ToString(), "", ", KW");
 
             Assert.Equal(new[] { 20m, 5m }, new[] { (decimal)t.Rows[0]["KW"], (decimal)t.Rows[1]["KW"] });
             Assert.Equal(2, t.Rows.Count);

@@ -188,7 +188,7 @@ namespace velleTo.Tests
             On(window, () => zg.ContextMenuStrip.Show(zg, new System.Drawing.Point(40, 40)));
             window.BeginInvoke((MethodInvoker)(() =>
             {
-                ToolStripItem item = zg.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => (string)i.Tag == "backgroud_color");
+                ToolStripItem item = zg.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => (string)i.Tag == "background_color");
                 zg.ContextMenuStrip.Close();
                 item.PerformClick();
             }));
