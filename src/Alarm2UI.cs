@@ -80,17 +80,17 @@ namespace velleTo
 
                 // AlarmType 0 is high, 1 is low and 2 is normal. Any other value leaves the
                 // default white text and adds no Type sub-item.
-                if (CATConvert.ToInt(myRow["AlarmType"]) == 0)
+                if (CATConvert.ToInt(myRow["AlarmType"]) == (int)enumAlarmType.AlarmHi)
                 {
                     m_lstItem.ForeColor = Color.Red;
                     m_lstItem.SubItems.Add("High");
                 }
-                else if (CATConvert.ToInt(myRow["AlarmType"]) == 1)
+                else if (CATConvert.ToInt(myRow["AlarmType"]) == (int)enumAlarmType.AlarmLo)
                 {
                     m_lstItem.ForeColor = Color.Yellow;
                     m_lstItem.SubItems.Add("Low");
                 }
-                else if (CATConvert.ToInt(myRow["AlarmType"]) == 2)
+                else if (CATConvert.ToInt(myRow["AlarmType"]) == (int)enumAlarmType.AlarmNormal)
                 {
                     m_lstItem.ForeColor = Color.Green;
                     m_lstItem.SubItems.Add("Normal");
@@ -228,17 +228,17 @@ namespace velleTo
 				m_lstItem.SubItems.Add(CATConvert.ToDecimal(myRow["AlarmSetpoint"]).ToString("#,##0.00"));
                 m_lstItem.SubItems.Add(CATConvert.ToDecimal(myRow["AlarmValue"]).ToString("#,##0.00"));
 
-                if (CATConvert.ToInt(myRow["AlarmType"]) == 0)
+                if (CATConvert.ToInt(myRow["AlarmType"]) == (int)enumAlarmType.AlarmHi)
                 {
                     m_lstItem.ForeColor = Color.Red;
                     m_lstItem.SubItems.Add("High");
                 }
-                else if (CATConvert.ToInt(myRow["AlarmType"]) == 1)
+                else if (CATConvert.ToInt(myRow["AlarmType"]) == (int)enumAlarmType.AlarmLo)
                 {
                     m_lstItem.ForeColor = Color.Yellow;
                     m_lstItem.SubItems.Add("Low");
                 }
-                else if (CATConvert.ToInt(myRow["AlarmType"]) == 2)
+                else if (CATConvert.ToInt(myRow["AlarmType"]) == (int)enumAlarmType.AlarmNormal)
                 {
                     m_lstItem.ForeColor = Color.Green;
                     m_lstItem.SubItems.Add("Normal");
@@ -325,15 +325,15 @@ namespace velleTo
                         m_StreamWriter.Write(myRow["AlarmValue"].ToString());
                         m_StreamWriter.Write("\t");
 
-                        if (CATConvert.ToInt(myRow["AlarmType"]) == 0)
+                        if (CATConvert.ToInt(myRow["AlarmType"]) == (int)enumAlarmType.AlarmHi)
                         {
                             m_StreamWriter.Write("High");
                         }
-                        else if (CATConvert.ToInt(myRow["AlarmType"]) == 1)
+                        else if (CATConvert.ToInt(myRow["AlarmType"]) == (int)enumAlarmType.AlarmLo)
                         {
                             m_StreamWriter.Write("Low");
                         }
-                        else if (CATConvert.ToInt(myRow["AlarmType"]) == 2)
+                        else if (CATConvert.ToInt(myRow["AlarmType"]) == (int)enumAlarmType.AlarmNormal)
                         {
                             m_StreamWriter.Write("Normal");
                         }

@@ -499,8 +499,8 @@ namespace velleTo
 
                         decimal decData1 = 0 ;
                            decimal decData2 = 0 ;
-                        decData1= CATConvert.ToDecimal(BaseConverter.Convert(16, 10, hexString3));
-                        decData2 = CATConvert.ToDecimal(BaseConverter.Convert(16, 10, hexString2 + hexString1));
+                        decData1= CATConvert.ToDecimal(BaseConverter.Convert(NumberBases.Hex, NumberBases.Decimal, hexString3));
+                        decData2 = CATConvert.ToDecimal(BaseConverter.Convert(NumberBases.Hex, NumberBases.Decimal, hexString2 + hexString1));
                           decData2 = (decData2 + decData1 * 1000000000) /_AdjValue;
                           return decData2;
                         
@@ -519,8 +519,8 @@ namespace velleTo
 
                         decimal decData1 = 0 ;
                            decimal decData2 = 0 ;
-                        decData1= CATConvert.ToDecimal(BaseConverter.Convert(16, 10, hexString3));
-                        decData2 = CATConvert.ToDecimal(BaseConverter.Convert(16, 10, hexString2 + hexString1));
+                        decData1= CATConvert.ToDecimal(BaseConverter.Convert(NumberBases.Hex, NumberBases.Decimal, hexString3));
+                        decData2 = CATConvert.ToDecimal(BaseConverter.Convert(NumberBases.Hex, NumberBases.Decimal, hexString2 + hexString1));
                           decData2 = (decData2 + decData1 * 1000000000) /_AdjValue;
                           return decData2;
                         

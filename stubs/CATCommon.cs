@@ -93,13 +93,8 @@ namespace ITCAT.CATCommon
     {
         public static string Convert(NumberBases from, NumberBases to, string value)
         {
-            return Convert((int)from, (int)to, value);
-        }
-
-        public static string Convert(int fromBase, int toBase, string value)
-        {
-            long number = System.Convert.ToInt64(value.Trim(), fromBase);
-            return System.Convert.ToString(number, toBase).ToUpperInvariant();
+            long number = System.Convert.ToInt64(value.Trim(), (int)from);
+            return System.Convert.ToString(number, (int)to).ToUpperInvariant();
         }
     }
 
