@@ -243,14 +243,14 @@ namespace velleTo
             decimal Max = RecordsList.NormalDemand(MeterID, StartDate, EndDate, ref recTime);
             decimal DemandCharge = Max * numNorDemand;
             decimal kVar = RecordsList.NormalKVar(MeterID, StartDate, EndDate);
-            decimal EnerUsekVar = EnerUseValue * numNorFt;
+            decimal FtCharge = EnerUseValue * numNorFt;
             decimal PFCharge = 0;
             // Only kVar above 0.6197 × peak demand is charged. With demand 100 and kVar 70, the
             // excess is 70 - 61.97 = 8.03. With kVar at or below 61.97, there is no PF charge.
-            decimal cosFi = kVar - (Max * 0.6197M);
-            if (cosFi > 0)
-                PFCharge = ITCAT.CATCommon.DbMgr.convertDecimal(cosFi * numNorPF);
-            decimal total = (EnerUseCharge + DemandCharge + PFCharge + EnerUsekVar + numNorService);
+            decimal excessKVar = kVar - (Max * 0.6197M);
+            if (excessKVar > 0)
+                PFCharge = ITCAT.CATCommon.DbMgr.convertDecimal(excessKVar * numNorPF);
+            decimal total = (EnerUseCharge + DemandCharge + PFCharge + FtCharge + numNorService);
             return total;
         }
         #endregion
@@ -285,19 +285,19 @@ namespace velleTo
             //Get kVar Value
             decimal kVar = RecordsList.NormalKVar(MeterID, StartDate, EndDate);
             decimal PFCharge;
-            decimal EnerUsekVar = (EnerUseValueOn + EnerUseValueOff + EnerUseValueOff2) * numTOUFt;
+            decimal FtCharge = (EnerUseValueOn + EnerUseValueOff + EnerUseValueOff2) * numTOUFt;
             // The PF allowance uses the highest of the three period demands.
             decimal Max = DemandOn;
             if (DemandOff > DemandOn)
                 Max = DemandOff;
             if (DemandOff2 > Max)
                 Max = DemandOff2;
-            decimal cosFi = kVar - (Max * 0.6197M);
-            if (cosFi > 0)
-                PFCharge = ITCAT.CATCommon.DbMgr.convertDecimal(cosFi * numTOUPF);
+            decimal excessKVar = kVar - (Max * 0.6197M);
+            if (excessKVar > 0)
+                PFCharge = ITCAT.CATCommon.DbMgr.convertDecimal(excessKVar * numTOUPF);
             else
                 PFCharge = 0;
-            decimal total = (EnerUseValueOnCharge + EnerUseValueOffCharge + EnerUseValueOff2Charge + DemandOnCharge + DemandOffCharge + DemandOff2Charge + PFCharge + EnerUsekVar + numTOUService);
+            decimal total = (EnerUseValueOnCharge + EnerUseValueOffCharge + EnerUseValueOff2Charge + DemandOnCharge + DemandOffCharge + DemandOff2Charge + PFCharge + FtCharge + numTOUService);
             return total;
         }
         #endregion
@@ -326,7 +326,7 @@ namespace velleTo
             //Get kVar Value
             decimal kVar = RecordsList.NormalKVar(MeterID, StartDate, EndDate);
             decimal PFCharge;
-            decimal EnerUsekVar = EnerUseValue * numTODFt;
+            decimal FtCharge = EnerUseValue * numTODFt;
             // On-peak 80 and partial 100 give a charged partial of 20. On-peak 120 and partial 100
             // give 0.
             if (DemandOn <= DemandPartial)
@@ -342,12 +342,12 @@ namespace velleTo
                 Max = DemandOff;
             if (DemandPartial > Max)
                 Max = DemandPartial;
-            decimal cosFi = kVar - (Max * 0.6197M);
-            if (cosFi > 0)
-                PFCharge = ITCAT.CATCommon.DbMgr.convertDecimal(cosFi * numTODPF);
+            decimal excessKVar = kVar - (Max * 0.6197M);
+            if (excessKVar > 0)
+                PFCharge = ITCAT.CATCommon.DbMgr.convertDecimal(excessKVar * numTODPF);
             else
                 PFCharge = 0;
-            decimal total = (EnerUseValueCharge + DemandOnCharge + DemandOffCharge + DemandPartialCharge + PFCharge + EnerUsekVar + numTODService);
+            decimal total = (EnerUseValueCharge + DemandOnCharge + DemandOffCharge + DemandPartialCharge + PFCharge + FtCharge + numTODService);
             return total;
         }
         #endregion

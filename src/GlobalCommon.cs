@@ -102,12 +102,12 @@ namespace velleTo
         /// Per meter, the last accepted value array used to spot outliers. It stays null until the
         /// first periodic write after a record interval.
         /// </summary>
-        private static Dictionary<int, decimal[]> _TempCompare = new Dictionary<int, decimal[]>();
+        private static Dictionary<int, decimal[]> _OutlierReference = new Dictionary<int, decimal[]>();
         /// <summary>
         /// Per meter count of consecutive out-of-tolerance samples. After 3 the new sample replaces
         /// the reference.
         /// </summary>
-        private static Dictionary<int, int> _bCompare = new Dictionary<int, int>();
+        private static Dictionary<int, int> _OutlierCount = new Dictionary<int, int>();
         /// <summary>
         /// Per meter time of the last periodic write. DateTime.MinValue means nothing has been
         /// written yet, so the first InsertNullRecord call writes at once.
@@ -213,8 +213,8 @@ namespace velleTo
                 }
                 // These are cleared before they are refilled, because Add throws on a duplicate
                 // MeterID when the method runs a second time.
-                _TempCompare.Clear();
-                _bCompare.Clear();
+                _OutlierReference.Clear();
+                _OutlierCount.Clear();
                 _TempTimeStamp.Clear();
                 _CurData.Clear();
                 _CurHarmonic.Clear();
@@ -232,8 +232,8 @@ namespace velleTo
                     iMeterID = DbMgr.convertInt(dr["MeterID"]);
                     // Every per-meter dictionary must get an entry for each active meter. SaveData
                     // and ReadCoil index them without checking.
-                    _TempCompare.Add(iMeterID, null);
-                    _bCompare.Add(iMeterID, 0);
+                    _OutlierReference.Add(iMeterID, null);
+                    _OutlierCount.Add(iMeterID, 0);
                     _TempTimeStamp.Add(iMeterID, DateTime.MinValue);
                     _CurData.Add(iMeterID, new StringBuilder());
                     _CurHarmonic.Add(iMeterID, new StringBuilder());
@@ -835,23 +835,23 @@ namespace velleTo
                     if (DateTime.Now - _TempTimeStamp[item.MeterID] >= WaitMin)
                     {
                         // The first interval's values become the outlier reference.
-                        if (_TempCompare[item.MeterID] == null)
+                        if (_OutlierReference[item.MeterID] == null)
                         {
-                            _TempCompare[item.MeterID] = arType;
+                            _OutlierReference[item.MeterID] = arType;
                         }
                         // Three out-of-tolerance samples in a row replace the reference; a sample
                         // within the tolerance resets the counter.
-                        if (IsErrorData(arType, _TempCompare[item.MeterID], _PercentError))
+                        if (IsErrorData(arType, _OutlierReference[item.MeterID], _PercentError))
                         {
-                            _bCompare[item.MeterID]++;
-                            if (_bCompare[item.MeterID] >= 3)
+                            _OutlierCount[item.MeterID]++;
+                            if (_OutlierCount[item.MeterID] >= 3)
                             {
-                                _TempCompare[item.MeterID] = arType;
+                                _OutlierReference[item.MeterID] = arType;
                             }
                         }
                         else
                         {
-                            _bCompare[item.MeterID] = 0;
+                            _OutlierCount[item.MeterID] = 0;
                         }
                         // A new month gives a new table name, and the table is created on its
                         // first write.
@@ -1448,18 +1448,18 @@ namespace velleTo
         /// </summary>
         private static decimal ConvertByte2Decimal(String Bits)
         {
-            String sBinnary = "0";
+            String sMagnitude = "0";
 
             String Sign = Bits.Substring(0, 1);
             String Temp = Bits.Substring(1, 7);
-            sBinnary = BaseConverter.Convert(NumberBases.Binary, NumberBases.Decimal, Temp);
+            sMagnitude = BaseConverter.Convert(NumberBases.Binary, NumberBases.Decimal, Temp);
             if (Sign == "0")
             {
-                return CATConvert.ToDecimal(sBinnary);
+                return CATConvert.ToDecimal(sMagnitude);
             }
             else
             {
-                return CATConvert.ToDecimal(sBinnary) * -1;
+                return CATConvert.ToDecimal(sMagnitude) * -1;
             }
         }
 

@@ -133,21 +133,21 @@ namespace velleTo
         /// Order matters here. The Y combos are set before InitialGraph reads them, and
         /// InitialGraph styles the pane before btnOpen_Click adds curves.
         /// </summary>
-        private void TrendUI_Load(object sender, EventArgs e)
+        private void HistoricalUI_Load(object sender, EventArgs e)
         {
             try
             {
                 // Hosts the date pickers inside toolStrip3 so they sit with the date label and
                 // search button. They are removed from the split panel as a result.
-                ToolStripControlHost tschControlHost2 = new ToolStripControlHost(dtpFrom);
-                tschControlHost2.Alignment = ToolStripItemAlignment.Left;
-                tschControlHost2.AutoSize = false;
+                ToolStripControlHost dtpFromHost = new ToolStripControlHost(dtpFrom);
+                dtpFromHost.Alignment = ToolStripItemAlignment.Left;
+                dtpFromHost.AutoSize = false;
 
-                ToolStripControlHost tschControlHost4 = new ToolStripControlHost(dtpTo);
-                tschControlHost4.Alignment = ToolStripItemAlignment.Left;
-                tschControlHost4.AutoSize = false;
+                ToolStripControlHost dtpToHost = new ToolStripControlHost(dtpTo);
+                dtpToHost.Alignment = ToolStripItemAlignment.Left;
+                dtpToHost.AutoSize = false;
 
-                toolStrip3.Items.AddRange(new ToolStripItem[] { this.lblDate, tschControlHost2, this.lblScroll, tschControlHost4, this.btnSearch, toolStripSeparator3 });
+                toolStrip3.Items.AddRange(new ToolStripItem[] { this.lblDate, dtpFromHost, this.lblScroll, dtpToHost, this.btnSearch, toolStripSeparator3 });
 
                 cboPowerMeter.DataSource = new MeterList().openAllActive();
                 cboPowerMeter.DisplayMember = "MeterName";
@@ -933,12 +933,12 @@ namespace velleTo
             DateTime lastDate = fisttDate.AddMonths(1);
             fisttDate = lastDate.AddDays(-1);
 
-            string MeterID = "";
-            string ValueTypeID = "";
+            string meterIDs = "";
+            string avgCols = "";
             string groupCol = "";
             foreach (Graph grh in _lines.Values)
             {
-                MeterID += grh.MeterID + ",";
+                meterIDs += grh.MeterID + ",";
                 // The IndexOf checks keep each mapping only once in the GROUP BY and AVG lists.
                 // Two meters measuring the same quantity share one averaged column, told apart by
                 // MeterID.
@@ -946,13 +946,13 @@ namespace velleTo
                 {
                     groupCol += ",R." + grh.valueType.ValueTypeMapping;
                 }
-                if (ValueTypeID.IndexOf(",AVG(R." + grh.valueType.ValueTypeMapping + ")") == -1)
+                if (avgCols.IndexOf(",AVG(R." + grh.valueType.ValueTypeMapping + ")") == -1)
                 {
-                    ValueTypeID += ",AVG(R." + grh.valueType.ValueTypeMapping + ") AS " + grh.valueType.ValueTypeMapping;
+                    avgCols += ",AVG(R." + grh.valueType.ValueTypeMapping + ") AS " + grh.valueType.ValueTypeMapping;
                 }
             }
-            // MeterID becomes a comma list such as "3,7,12". It throws when _lines is empty.
-            MeterID = MeterID.Substring(0, MeterID.Length - 1);
+            // meterIDs becomes a comma list such as "3,7,12". It throws when _lines is empty.
+            meterIDs = meterIDs.Substring(0, meterIDs.Length - 1);
 
             // The current month's record table is created before querying if it does not exist
             // yet, so the union query can reference it.
@@ -965,7 +965,7 @@ namespace velleTo
 
             // cboSampling.SelectedIndex is passed as the sampling mode. Its order must match the
             // items "1 min." through "1 week.".
-            DataTable tbl = new RecordsList().openHistoryUnion(dtpFrom.Value, dtpTo.Value, cboSampling.SelectedIndex, MeterID, ValueTypeID, groupCol);
+            DataTable tbl = new RecordsList().openHistoryUnion(dtpFrom.Value, dtpTo.Value, cboSampling.SelectedIndex, meterIDs, avgCols, groupCol);
 
             return tbl;
         }
@@ -2009,7 +2009,7 @@ namespace velleTo
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "HistoricalUI";
             this.Text = "Historical";
-            this.Load += new System.EventHandler(this.TrendUI_Load);
+            this.Load += new System.EventHandler(this.HistoricalUI_Load);
             this.tool1.ResumeLayout(false);
             this.tool1.PerformLayout();
             this.splitContainer1.Panel1.ResumeLayout(false);

@@ -2707,7 +2707,7 @@ namespace velleTo
             this.numMaxVolt.Name = "numMaxVolt";
             this.numMaxVolt.Size = new System.Drawing.Size(100, 22);
             this.numMaxVolt.TabIndex = 182;
-            this.numMaxVolt.ValueChanged += new System.EventHandler(this.numMinVolt_ValueChanged);
+            this.numMaxVolt.ValueChanged += new System.EventHandler(this.numMaxVolt_ValueChanged);
             // 
             // label8
             // 

@@ -432,11 +432,10 @@ namespace velleTo
 		#endregion
 		
 		#region ChangeGaugeMaxVolt
-		private void numMinVolt_ValueChanged(object sender, System.EventArgs e)
+		private void numMaxVolt_ValueChanged(object sender, System.EventArgs e)
 		{
-			// This handler reads numMaxVolt, not any minimum control. All three volt gauges share
-			// one scale from 0 to the chosen maximum, and range 0 is stretched to cover the whole
-			// scale.
+			// All three volt gauges share one scale from 0 to the chosen maximum, and range 0 is
+			// stretched to cover the whole scale.
 			gaugeVolt1.MaxValue = (float)this.numMaxVolt.Value;
 			gaugeVolt1.MinValue = 0;
 			// The major step is a tenth of the maximum, so the scale has ten major divisions. For

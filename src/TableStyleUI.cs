@@ -52,7 +52,7 @@ namespace velleTo
             pnlMain.Size = new Size(918, 393);
             pnlMain.TabIndex = 0;
             timerTable.Interval = 1000;
-            timerTable.Tick += new EventHandler(timer1_Tick);
+            timerTable.Tick += new EventHandler(timerTable_Tick);
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(918, 393);
@@ -77,14 +77,14 @@ namespace velleTo
             // shown until the form is reopened.
             _TableCtrl = new TableMonitorUI[GlobalCommon._CurRecords.Count];
 
-            foreach (StorageRecord pDr in GlobalCommon._CurRecords.Values)
+            foreach (StorageRecord pStorageRecord in GlobalCommon._CurRecords.Values)
             {
                 _TableCtrl[index] = new TableMonitorUI();
                 _TableCtrl[index].Location = new Point(Xlocate, Ylocate);
-                _TableCtrl[index].MeterZone = pDr.meter.MeterZone;
-                _TableCtrl[index].MeterName = pDr.meter.MeterNo;
-                _TableCtrl[index].MeterID = pDr.MeterID;
-                _TableCtrl[index].IsAccess = pDr.meter.IsAccess;
+                _TableCtrl[index].MeterZone = pStorageRecord.meter.MeterZone;
+                _TableCtrl[index].MeterName = pStorageRecord.meter.MeterNo;
+                _TableCtrl[index].MeterID = pStorageRecord.MeterID;
+                _TableCtrl[index].IsAccess = pStorageRecord.meter.IsAccess;
                 pnlMain.Controls.Add(_TableCtrl[index]);
                 Ylocate += _TableCtrl[index].Height;
 
@@ -99,7 +99,7 @@ namespace velleTo
             timerTable.Start();
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timerTable_Tick(object sender, EventArgs e)
         {
             try
             {

@@ -110,8 +110,8 @@ namespace velleTo
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            GraphPane panel = zg1.GraphPane;
-            panel.CurveList.Clear();
+            GraphPane pane = zg1.GraphPane;
+            pane.CurveList.Clear();
 
             LineItem _lineItem = null;
 
@@ -135,7 +135,7 @@ namespace velleTo
 
                     // Null point arrays give each curve an empty editable point list. The tick
                     // handler relies on this when it casts Points to IPointListEdit.
-                    _lineItem = panel.AddCurve(curveName, null, null, _lineColor, SymbolType.Square);
+                    _lineItem = pane.AddCurve(curveName, null, null, _lineColor, SymbolType.Square);
                     _lineItem.Line.Width = 2;
                     _lineItem.Symbol.Fill = new Fill(_lineColor);
                     _lineItem.Symbol.Size = 3;
@@ -208,65 +208,65 @@ namespace velleTo
 
         private void InitialGraph()
         {
-            GraphPane panel = zg1.GraphPane; // get a refer to of the GraphPane
+            GraphPane pane = zg1.GraphPane; // get a refer to of the GraphPane
  
 
             
-            panel.Title.FontSpec.Family = "Helvetica Neue";
-            panel.XAxis.Title.FontSpec.Family = "Helvetica Neue";
-            panel.YAxis.Title.FontSpec.Family = "Helvetica Neue";
-            panel.XAxis.Scale.FontSpec.Family = "Helvetica Neue";
-            panel.YAxis.Scale.FontSpec.Family = "Helvetica Neue";
-            panel.Legend.FontSpec.Family = "Helvetica Neue";
+            pane.Title.FontSpec.Family = "Helvetica Neue";
+            pane.XAxis.Title.FontSpec.Family = "Helvetica Neue";
+            pane.YAxis.Title.FontSpec.Family = "Helvetica Neue";
+            pane.XAxis.Scale.FontSpec.Family = "Helvetica Neue";
+            pane.YAxis.Scale.FontSpec.Family = "Helvetica Neue";
+            pane.Legend.FontSpec.Family = "Helvetica Neue";
 
-            panel.Title.Text = "Trend";
-            panel.Title.FontSpec.Size = 8;
-            panel.Fill = new Fill(Color.LightGray);
+            pane.Title.Text = "Trend";
+            pane.Title.FontSpec.Size = 8;
+            pane.Fill = new Fill(Color.LightGray);
             
-            panel.XAxis.Title.FontSpec.Size = 7;
-            panel.XAxis.Title.FontSpec.IsBold = false;
-            panel.XAxis.Title.Text = "Date Time";
+            pane.XAxis.Title.FontSpec.Size = 7;
+            pane.XAxis.Title.FontSpec.IsBold = false;
+            pane.XAxis.Title.Text = "Date Time";
 
-            panel.XAxis.Title.IsVisible = true;
-            panel.XAxis.Scale.IsVisible = true;
+            pane.XAxis.Title.IsVisible = true;
+            pane.XAxis.Scale.IsVisible = true;
 
-            panel.YAxis.Title.Text = "Power/Volts/A";
-            panel.YAxis.Title.FontSpec.Size = 7;
+            pane.YAxis.Title.Text = "Power/Volts/A";
+            pane.YAxis.Title.FontSpec.Size = 7;
 
 
-            panel.Legend.FontSpec.Size = 7;
-            panel.Legend.FontSpec.IsBold = false;
-            panel.Legend.FontSpec.FontColor = Color.White;
-            panel.Legend.Border.IsVisible = false;
-            panel.Legend.Fill = new Fill(Color.Black);
+            pane.Legend.FontSpec.Size = 7;
+            pane.Legend.FontSpec.IsBold = false;
+            pane.Legend.FontSpec.FontColor = Color.White;
+            pane.Legend.Border.IsVisible = false;
+            pane.Legend.Fill = new Fill(Color.Black);
 
-            panel.XAxis.Scale.MaxAuto = false;
-            panel.XAxis.Scale.MinAuto = false;
-            panel.XAxis.Scale.FormatAuto = false;
-            panel.XAxis.Scale.MagAuto = false;            
-            panel.XAxis.Scale.FontSpec.Size = 6;
-            panel.XAxis.Scale.FontSpec.IsAntiAlias = true;
+            pane.XAxis.Scale.MaxAuto = false;
+            pane.XAxis.Scale.MinAuto = false;
+            pane.XAxis.Scale.FormatAuto = false;
+            pane.XAxis.Scale.MagAuto = false;            
+            pane.XAxis.Scale.FontSpec.Size = 6;
+            pane.XAxis.Scale.FontSpec.IsAntiAlias = true;
             // Fixed X range and hand-set steps: the tick handler moves Min/Max itself, so
             // auto-scaling must stay off or ZedGraph would recompute the window on every
             // AxisChange.
-            panel.XAxis.Scale.FontSpec.IsBold = false;
-            panel.XAxis.Type = AxisType.Date;
-            panel.XAxis.Scale.Format = "dd/MM/yyyy\nHH:mm:ss";
-            panel.XAxis.MajorGrid.IsVisible = true;
-            panel.YAxis.MajorGrid.IsVisible = true;
-            panel.XAxis.MajorGrid.Color = Color.Gray;           
-            panel.XAxis.MinorGrid.Color = Color.LightGray;            
-            panel.YAxis.MajorGrid.Color = Color.Gray;            
-            panel.YAxis.MinorGrid.Color = Color.LightGray;
-            panel.YAxis.Scale.Min = DbMgr.convertInt(cboYMin.SelectedItem);
-            panel.YAxis.Scale.Max = DbMgr.convertInt(cboYMax.SelectedItem);
+            pane.XAxis.Scale.FontSpec.IsBold = false;
+            pane.XAxis.Type = AxisType.Date;
+            pane.XAxis.Scale.Format = "dd/MM/yyyy\nHH:mm:ss";
+            pane.XAxis.MajorGrid.IsVisible = true;
+            pane.YAxis.MajorGrid.IsVisible = true;
+            pane.XAxis.MajorGrid.Color = Color.Gray;           
+            pane.XAxis.MinorGrid.Color = Color.LightGray;            
+            pane.YAxis.MajorGrid.Color = Color.Gray;            
+            pane.YAxis.MinorGrid.Color = Color.LightGray;
+            pane.YAxis.Scale.Min = DbMgr.convertInt(cboYMin.SelectedItem);
+            pane.YAxis.Scale.Max = DbMgr.convertInt(cboYMax.SelectedItem);
             
-            panel.YAxis.Scale.MaxAuto = false;
-            panel.YAxis.Scale.MinAuto = false;
-            panel.YAxis.Scale.FormatAuto = true;
-            panel.YAxis.Scale.MagAuto = false;
-            panel.YAxis.Scale.FontSpec.Size = 6;
-            panel.YAxis.Scale.FontSpec.IsBold = false;
+            pane.YAxis.Scale.MaxAuto = false;
+            pane.YAxis.Scale.MinAuto = false;
+            pane.YAxis.Scale.FormatAuto = true;
+            pane.YAxis.Scale.MagAuto = false;
+            pane.YAxis.Scale.FontSpec.Size = 6;
+            pane.YAxis.Scale.FontSpec.IsBold = false;
 
 
             // A stored value of 0 means no saved colour, and the chart falls back to black.
@@ -275,11 +275,11 @@ namespace velleTo
             int BGColor = CATConvert.ToInt(RegistryMgr.GetRegistry("MCS_DRAVEVIO", "BGcolorTrend"));
             if (BGColor != 0)
             {
-                panel.Chart.Fill = new Fill(Color.FromArgb(BGColor));
+                pane.Chart.Fill = new Fill(Color.FromArgb(BGColor));
             }
             else
             {
-                panel.Chart.Fill = new Fill(Color.Black);
+                pane.Chart.Fill = new Fill(Color.Black);
             }
             zg1.AxisChange();
         }
@@ -353,16 +353,16 @@ namespace velleTo
         {
             try
             {
-                GraphPane panel = zg1.GraphPane;
+                GraphPane pane = zg1.GraphPane;
 
                 // Nothing is plotted until at least one curve exists. Until then the timer does no
                 // work.
-                if (panel.CurveList.Count <= 0)
+                if (pane.CurveList.Count <= 0)
                 {
                     return;
                 }
 
-                if (panel.CurveList[0] == null) // check if line's created or NOT
+                if (pane.CurveList[0] == null) // check if line's created or NOT
                 {
                     return;
                 }
@@ -402,7 +402,7 @@ namespace velleTo
                     // the zoomed view stays put until Undo Zoom.
                     if (!panel1.IsZoomed)
                     {
-                        XScale = panel.XAxis.Scale;
+                        XScale = pane.XAxis.Scale;
                         // Scrolls only when the newest point comes within one _Step of the right
                         // edge. Max then moves to one _Step past the point and Min follows at a
                         // fixed _Interval. With the 1 Min. scale, a point at 12:00:56 against Max
@@ -414,7 +414,7 @@ namespace velleTo
                         }
 
 
-                        YScale = panel.YAxis.Scale;
+                        YScale = pane.YAxis.Scale;
                         // Y only grows here, never shrinks. For example, a value of 123.4 with
                         // MajorStep 20 gives Max round(143.4) = 143. The new Max is written back
                         // to cboYMax so the combo matches the axis.
@@ -503,7 +503,7 @@ namespace velleTo
                 timerUpdateGraph.Stop();
                 _lines.Add(curveName, g);
 
-                GraphPane panel = zg1.GraphPane;
+                GraphPane pane = zg1.GraphPane;
                 LineItem _lineItem = null;                
                 Color _lineColor;
 
@@ -516,7 +516,7 @@ namespace velleTo
                         _lineColor = Color.FromArgb(g.R, g.G, g.B);
                     }
 
-                    _lineItem = panel.AddCurve(curveName, null, null, _lineColor, SymbolType.Square);
+                    _lineItem = pane.AddCurve(curveName, null, null, _lineColor, SymbolType.Square);
                     _lineItem.Line.Width = 2;
                     _lineItem.Symbol.Fill = new Fill(_lineColor);
                     _lineItem.Symbol.Size = 3;
@@ -568,10 +568,10 @@ namespace velleTo
 
             g.update();
 
-            GraphPane panel = zg1.GraphPane;
+            GraphPane pane = zg1.GraphPane;
             LineItem _lineItem = null;
 
-            _lineItem = (LineItem)panel.CurveList[l.Name];
+            _lineItem = (LineItem)pane.CurveList[l.Name];
             Color _lineColor = Color.FromName(g.Color);
 
             if (!_lineColor.IsKnownColor)
@@ -601,11 +601,11 @@ namespace velleTo
             timerUpdateGraph.Stop();
             _lines.Remove(curveName);
 
-            GraphPane panel = zg1.GraphPane;
+            GraphPane pane = zg1.GraphPane;
             try
             {
-                LineItem _lineItem = (LineItem)panel.CurveList[curveName];
-                panel.CurveList.Remove(_lineItem);
+                LineItem _lineItem = (LineItem)pane.CurveList[curveName];
+                pane.CurveList.Remove(_lineItem);
                 zg1.AxisChange();
                 zg1.Invalidate();
                 // The stored graph is deleted only after the curve is removed without error. If
@@ -663,9 +663,9 @@ namespace velleTo
         {
             try
             {
-                GraphPane panel = zg1.GraphPane;
+                GraphPane pane = zg1.GraphPane;
                 // Uses Text rather than SelectedItem so that values typed in also apply.
-                panel.YAxis.Scale.Min = DbMgr.convertInt(cboYMin.Text);
+                pane.YAxis.Scale.Min = DbMgr.convertInt(cboYMin.Text);
                 zg1.AxisChange();
                 zg1.Invalidate();
             }
@@ -679,8 +679,8 @@ namespace velleTo
         {
             try
             {
-                GraphPane panel = zg1.GraphPane;
-                panel.YAxis.Scale.Max = DbMgr.convertInt(cboYMax.Text);
+                GraphPane pane = zg1.GraphPane;
+                pane.YAxis.Scale.Max = DbMgr.convertInt(cboYMax.Text);
                 zg1.AxisChange();
                 zg1.Invalidate();
             }
