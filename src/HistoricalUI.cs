@@ -168,8 +168,7 @@ namespace velleTo
                 cboYMax.SelectedIndex = 3; // default 500
 
 
-                DateTime t1 = DateTime.Now;
-                _SelectedDate = t1;
+                _SelectedDate = DateTime.Now;
 
 
                 InitialGraph();
@@ -926,13 +925,6 @@ namespace velleTo
         /// </summary>
         private DataTable ProcessReport()
         {
-            int year = dtpTo.Value.Year;
-            // This gives the last day of dtpTo's month: the first of the month, one month on,
-            // minus one day. For a 30-day month it is the 30th.
-            DateTime fisttDate = new DateTime(year, dtpTo.Value.Month, 1);
-            DateTime lastDate = fisttDate.AddMonths(1);
-            fisttDate = lastDate.AddDays(-1);
-
             string meterIDs = "";
             string avgCols = "";
             string groupCol = "";

@@ -77,7 +77,6 @@ namespace velleTo
                     g = new Graph(DbMgr.convertInt(r["ProfileID"]),
                                     DbMgr.convertInt(r["MeterID"]),
                                     DbMgr.convertInt(r["ValueTypeID"]));
-                    curveName = string.Empty;
                     curveName = g.meter.MeterName + "[" + g.valueType.ValueTypeName + "]";
 
                     // Two graphs whose meter and value-type names match would produce the same
@@ -181,8 +180,7 @@ namespace velleTo
                 // 0 to 500.
                 cboYMax.SelectedIndex = 3;
 
-                DateTime d = DateTime.Now;
-                _SelectedDate = d;
+                _SelectedDate = DateTime.Now;
                 // InitialGraph reads the Y combo selections, so those must be set before it runs.
                 InitialGraph();
 
@@ -373,7 +371,6 @@ namespace velleTo
                 double _value;
                 DateTime DT = DateTime.Now;
                 string curveName = string.Empty;
-                GraphPane panel1 = zg1.GraphPane;
                 LineItem curveLine;
                 LineCtrl _lineCtrl;
                 Scale XScale;
@@ -385,7 +382,7 @@ namespace velleTo
                     // The curve, the LineCtrl and the _lines key are all looked up by the same
                     // "MeterName[ValueTypeName]" string. All three must be built the same way, or
                     // the lookup returns null.
-                    curveLine = (LineItem)panel1.CurveList[curveName];
+                    curveLine = (LineItem)pane.CurveList[curveName];
                     ip = curveLine.Points as IPointListEdit;
 
                     XDate = new XDate(DT).XLDate;
@@ -400,7 +397,7 @@ namespace velleTo
 
                     // Automatic scrolling and Y growth are skipped while the user is zoomed in, so
                     // the zoomed view stays put until Undo Zoom.
-                    if (!panel1.IsZoomed)
+                    if (!pane.IsZoomed)
                     {
                         XScale = pane.XAxis.Scale;
                         // Scrolls only when the newest point comes within one _Step of the right
