@@ -110,7 +110,7 @@ namespace velleTo
 			// it off. Setting Checked here raises CheckedChanged, which writes the same value
 			// back.
 			chAlarmSound.Checked = CATConvert.ToInt(RegistryMgr.GetRegistry(
-				"MCS_ABB", "AlarmSound")) == 1 ? true : false;
+				"MCS_ABB", "AlarmSound")) == 1;
 		}
 
 		private void AlarmUI_FormClosed(object sender, FormClosedEventArgs e)

@@ -1415,7 +1415,7 @@ namespace velleTo
             decimal FullErr;
             for (int i = 0; i < Raw.Length; i++)
             {
-                FullErr = ((Temp[i] * (decimal)PercentErr) / 100) + Temp[i];
+                FullErr = ((Temp[i] * PercentErr) / 100) + Temp[i];
                 if (Math.Abs(Raw[i]) > Math.Abs(FullErr)) return true;
             }
             return false;

@@ -863,7 +863,7 @@ namespace velleTo
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), @"Error Occured",
+                MessageBox.Show(ex.Message, @"Error Occured",
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }

@@ -558,7 +558,7 @@ namespace velleTo
 			}	
 			catch (Exception ex)
 			{
-				System.Windows.Forms.MessageBox.Show(ex.Message.ToString(),"Error Occured",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+				System.Windows.Forms.MessageBox.Show(ex.Message,"Error Occured",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			}	
 		}
 		#endregion
