@@ -112,7 +112,7 @@ namespace velleTo
         /// Per meter time of the last periodic write. DateTime.MinValue means nothing has been
         /// written yet, so the first InsertNullRecord call writes at once.
         /// </summary>
-        private static Dictionary<int, DateTime> _TempTimeStamp = new Dictionary<int, DateTime>();
+        private static Dictionary<int, DateTime> _LastRecordTime = new Dictionary<int, DateTime>();
         private static Dictionary<int, StringBuilder> _CurData = new Dictionary<int, StringBuilder>();
         private static Dictionary<int, StringBuilder> _CurHarmonic = new Dictionary<int, StringBuilder>();
         /// <summary>
@@ -215,7 +215,7 @@ namespace velleTo
                 // MeterID when the method runs a second time.
                 _OutlierReference.Clear();
                 _OutlierCount.Clear();
-                _TempTimeStamp.Clear();
+                _LastRecordTime.Clear();
                 _CurData.Clear();
                 _CurHarmonic.Clear();
                 _StatusMeter.Clear();
@@ -234,14 +234,14 @@ namespace velleTo
                     // and ReadCoil index them without checking.
                     _OutlierReference.Add(iMeterID, null);
                     _OutlierCount.Add(iMeterID, 0);
-                    _TempTimeStamp.Add(iMeterID, DateTime.MinValue);
+                    _LastRecordTime.Add(iMeterID, DateTime.MinValue);
                     _CurData.Add(iMeterID, new StringBuilder());
                     _CurHarmonic.Add(iMeterID, new StringBuilder());
                     _StatusMeter.Add(iMeterID, new Meter(iMeterID));
                     _CurRecords.Add(iMeterID, new StorageRecord(iMeterID));
                     _MaxRecords.Add(iMeterID, new StorageRecord(iMeterID));
                     _MinRecords.Add(iMeterID, new StorageRecord(iMeterID));
-                    // At this point _TempTimeStamp is MinValue, so this always writes a row of
+                    // At this point _LastRecordTime is MinValue, so this always writes a row of
                     // NULLs that marks the restart in the monthly table.
                     InsertNullRecord(iMeterID);
                 }
@@ -827,12 +827,12 @@ namespace velleTo
                 {
                     // On the first sample the interval starts now, so the first history row for a
                     // meter is written after one record interval.
-                    if (_TempTimeStamp[item.MeterID] == DateTime.MinValue)
+                    if (_LastRecordTime[item.MeterID] == DateTime.MinValue)
                     {
-                        _TempTimeStamp[item.MeterID] = DateTime.Now;
+                        _LastRecordTime[item.MeterID] = DateTime.Now;
                     }
 
-                    if (DateTime.Now - _TempTimeStamp[item.MeterID] >= WaitMin)
+                    if (DateTime.Now - _LastRecordTime[item.MeterID] >= WaitMin)
                     {
                         // The first interval's values become the outlier reference.
                         if (_OutlierReference[item.MeterID] == null)
@@ -877,7 +877,7 @@ namespace velleTo
 
                         // Restarts the interval before the insert, so a failed insert still waits
                         // one full interval before the next try.
-                        _TempTimeStamp[item.MeterID] = DateTime.Now;
+                        _LastRecordTime[item.MeterID] = DateTime.Now;
 
                         sbColDup.Append(", KwhBefore");
                         // KwhBefore is the kWh at the previous history write and KwhAfter is the
@@ -1218,7 +1218,7 @@ namespace velleTo
         {
             try
             {
-                if (type == default(enumDBProviderType))
+                if (type == enumDBProviderType.MySql)
                 {
                     string sSql = "show tables like " + DbMgr.formatDbString(TableName);
                     DataTable dt = DbMgr.exeQuery(sSql);
@@ -1407,15 +1407,15 @@ namespace velleTo
 
         /// <summary>
         /// A sample is flagged when any value's absolute size exceeds the reference grown by
-        /// PercentErr. Example: reference 100 at 80% gives a limit of 180. Temp must be at least as
-        /// long as Raw.
+        /// PercentErr. Example: reference 100 at 80% gives a limit of 180. Reference must be at
+        /// least as long as Raw.
         /// </summary>
-        private static Boolean IsErrorData(decimal[] Raw, decimal[] Temp, int PercentErr)
+        private static Boolean IsErrorData(decimal[] Raw, decimal[] Reference, int PercentErr)
         {
             decimal FullErr;
             for (int i = 0; i < Raw.Length; i++)
             {
-                FullErr = ((Temp[i] * PercentErr) / 100) + Temp[i];
+                FullErr = ((Reference[i] * PercentErr) / 100) + Reference[i];
                 if (Math.Abs(Raw[i]) > Math.Abs(FullErr)) return true;
             }
             return false;
@@ -1618,12 +1618,12 @@ namespace velleTo
                     }
                 }
 
-                if (_TempTimeStamp[MeterID] == DateTime.MinValue)
+                if (_LastRecordTime[MeterID] == DateTime.MinValue)
                 {
-                    _TempTimeStamp[MeterID] = DateTime.Now;
+                    _LastRecordTime[MeterID] = DateTime.Now;
                 }
 
-                if (DateTime.Now - _TempTimeStamp[MeterID] >= WaitMin)
+                if (DateTime.Now - _LastRecordTime[MeterID] >= WaitMin)
                 {
                     _TableName = "record_" + DateTime.Now.ToString("yyyyMM", _cul);
                     int count = CATConvert.ToInt(RegistryMgr.GetRegistry("MCS_DRAVEVIO", "countTable"));
@@ -1646,7 +1646,7 @@ namespace velleTo
                         RegistryMgr.SetRegistry("MCS_DRAVEVIO", "countTable", count.ToString());
                     }
 
-                    _TempTimeStamp[MeterID] = DateTime.Now;
+                    _LastRecordTime[MeterID] = DateTime.Now;
                     sb = new StringBuilder("INSERT INTO " + _TableName + " (MeterID, RecordTick, ReadTime, ReadMinute, ReadQuater " +
                     ", ReadHour, Read6Hour " + ", ReadDay, ReadWeek " + ", ReadMonth, ReadYear " + sbCol + ") VALUES(" + MeterID +
                     ", '" + DateTime.Now.Ticks + "', " + DbMgr.formatDbDateTime(DateTime.Now) + ", " + DateTime.Now.Minute +
@@ -1682,9 +1682,9 @@ namespace velleTo
         {
             StringBuilder sb;
             TimeSpan WaitMin = new TimeSpan(0, 5, 0);
-            if (DateTime.Now - _TempTimeStamp[MeterID] >= WaitMin)
+            if (DateTime.Now - _LastRecordTime[MeterID] >= WaitMin)
             {
-                _TempTimeStamp[MeterID] = DateTime.Now;
+                _LastRecordTime[MeterID] = DateTime.Now;
                 _TableName = "record_" + DateTime.Now.ToString("yyyyMM", _cul);
                 int count = CATConvert.ToInt(RegistryMgr.GetRegistry("MCS_DRAVEVIO", "countTable"));
                 if (!IsTableExists(_TableName, DbMgr.DBProvider))
