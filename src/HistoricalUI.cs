@@ -260,11 +260,11 @@ namespace velleTo
             // The background is stored in the registry as an ARGB integer by
             // ChangeBackGroundColor. 0 means the value is missing or unreadable, and black is
             // used.
-            int i = CATConvert.ToInt(RegistryMgr.GetRegistry("MCS_DRAVEVIO", "BGcolorHistorical"));
+            int BGColor = CATConvert.ToInt(RegistryMgr.GetRegistry("MCS_DRAVEVIO", "BGcolorHistorical"));
 
-            if (i != 0)
+            if (BGColor != 0)
             {
-                Pane.Chart.Fill = new Fill(Color.FromArgb(i));
+                Pane.Chart.Fill = new Fill(Color.FromArgb(BGColor));
             }
             else
             {

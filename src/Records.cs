@@ -1541,12 +1541,12 @@ namespace velleTo
         /// <summary>
         /// 删除表
         /// </summary>
-        public static void DropTable(ListView database)
+        public static void DropTable(ListView tableList)
         {
             try
             {
                 string sql;
-                foreach (ListViewItem lvi in database.Items)
+                foreach (ListViewItem lvi in tableList.Items)
                 {
                     // Only names made entirely of word characters (letters, digits, underscore)
                     // are passed on. Anything else is skipped without notice, because the name is
